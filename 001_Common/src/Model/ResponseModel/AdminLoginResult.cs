@@ -1,0 +1,36 @@
+namespace Common.Model.ResponseModel
+{
+    /// <summary>
+    /// Admin login reply: success flag, error details and the employee with their locations.
+    /// </summary>
+    public class AdminLoginResult : BaseResponse
+    {
+        EmployeeInfoPCLocationVip result;
+
+        /// <summary>
+        /// Starts with an empty employee and error so readers need not check for null.
+        /// </summary>
+        public AdminLoginResult()
+        {
+            result = new EmployeeInfoPCLocationVip();
+            this.errorArr = new ErrorArrResident();
+        }
+
+        public AdminLoginResult(
+            bool _successBool,
+            ErrorArrResident _errorArr,
+            EmployeeInfoPCLocationVip _result
+        ) {
+            successBool = _successBool;
+            errorArr = _errorArr;
+            result = _result;
+
+        }
+
+        public EmployeeInfoPCLocationVip Result
+        {
+            get { return result; }
+            set { result = value; }
+        }
+    }
+}

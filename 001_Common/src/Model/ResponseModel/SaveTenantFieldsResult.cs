@@ -1,0 +1,9 @@
+namespace Common.Model.ResponseModel
+{
+    /// <summary>
+    /// SaveTenantFieldsResult object
+    /// </summary>
+    public class SaveTenantFieldsResult : BaseResponse
+    {
+    }
+}

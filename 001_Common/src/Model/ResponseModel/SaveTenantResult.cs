@@ -1,0 +1,9 @@
+namespace Common.Model.ResponseModel
+{
+    /// <summary>
+    /// SaveTenantResult object
+    /// </summary>
+    public class SaveTenantResult : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,385 @@
+using Common.Enums;
+using Common.Model;
+using Common.Model.RequestModel;
+using Common.Model.ResponseModel;
+using NLogUtil;
+using EldaVikNFCReader;
+using EldaVikWSClient;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarteNor.Strings.en_US;
+
+namespace GarteNor.ViewModel
+{
+    /// <summary>
+    /// Drives reading, writing and saving an NFC sticker or key chain for one tenant. isKeyChain is
+    /// static, so the mode is shared by all instances.
+    /// </summary>
+    public class ProgramStickerViewModel
+    {
+        #region VARIABLES
+
+        NLogUtil.Logger log = new NLogUtil.Logger();
+        private LocationInfoEldaVik location = new LocationInfoEldaVik();
+        private List<DictionaryInfoEldaVik> dictionaries = new List<DictionaryInfoEldaVik>();
+        private PriceInfoEldaVik pricing = new PriceInfoEldaVik();
+        private static bool isKeyChain = false;
+        private long previousResult = 0;
+
+        private TenantModel tenant;
+        public LocationInfoEldaVik Location
+        {
+            get
+            {
+                return location;
+            }
+
+            set
+            {
+                location = value;
+            }
+        }
+
+        public List<DictionaryInfoEldaVik> Dictionaries
+        {
+            get
+            {
+                return dictionaries;
+            }
+
+            set
+            {
+                dictionaries = value;
+            }
+        }
+
+        public PriceInfoEldaVik Pricing
+        {
+            get
+            {
+                
+                return pricing;
+            }
+
+            set
+            {
+                pricing = value;
+            }
+        }
+
+        public TenantModel Tenant
+        {
+            get
+            {
+                return tenant;
+            }
+
+            set
+            {
+                tenant = value;
+            }
+        }
+
+        #endregion
+        public ProgramStickerViewModel()
+        {
+        }
+
+        #region METHODS
+
+        public void ReloadData(BindingSource bs)
+        {
+            bs.Clear();
+            foreach (PriceInfoEldaVik priced in location.PriceList)
+            {
+                bs.Add(priced);
+            }
+        }
+
+        public void ReloadDataM(BindingSource bs)
+        {
+            bs.Clear();
+            SortData(bs);
+
+            foreach (DictionaryInfoEldaVik dictionary in this.dictionaries)
+            {
+                // Dictionary 1 entries except item 79 are shown.
+                if (dictionary.DictionaryId == 1 && dictionary.LocalizedItemId != 79L) bs.Add(dictionary);
+            }
+        }
+
+        public void ReloadDataC(BindingSource bs)
+        {
+            bs.Clear();
+            SortData(bs);
+
+            foreach (DictionaryInfoEldaVik dictionary in this.dictionaries)
+            {
+                // Dictionary 2 entries except item 80 are shown.
+                if (dictionary.DictionaryId == 2 && dictionary.LocalizedItemId != 80L) bs.Add(dictionary);
+            }
+        }
+
+        public List<DictionaryInfoEldaVik> GetAllDictionaries()
+        {
+            return dictionaries;
+        }
+
+        /// <summary>
+        /// Sorts dictionaries by Name through reflection and clears the binding source; the caller
+        /// adds the items afterwards.
+        /// </summary>
+        public void SortData(BindingSource bs)
+        {
+            bs.Clear();
+            List<DictionaryInfoEldaVik> sortedList = null;
+
+            sortedList = GetAllDictionaries().OrderBy(x => x.GetType().GetProperty("Name").GetValue(x, null)).ToList();
+
+
+            dictionaries = sortedList;
+        }
+
+
+        /// <summary>
+        /// corobic selects the step: 0 reads and programs the chip and saves, 1 starts waiting for
+        /// a sticker or key chain, 2 ends the sticker wait; any other value does nothing. Returns 1
+        /// on success, otherwise a status or error code.
+        /// </summary>
+        public long ProgramSticker(bool shouldOverwrite, bool isKey, int corobic)
+        {
+            if (corobic == 0)
+            {
+                isKeyChain = isKey;
+                long result = 0;
+                try
+                {
+                    result = ReadStickerNo();
+                    if (result == 1L)
+                    {
+                        return SaveTenant();
+                    }
+                    else if (shouldOverwrite && result < -10L && result == previousResult)
+                    {
+                        this.tenant.CandidateSticker = result * -1;
+                        WriteStiker();
+                        return SaveTenant();
+                    }
+
+                    return result;
+                }
+                catch (Exception ex)
+                {
+                    string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                    log.Error(ex, methodName);
+                    return -1L;
+                }
+                finally
+                {
+                    // Any result of -10 or above clears the remembered code, so a confirming retry
+                    // must follow immediately after the first below -10 read.
+                    if (result >= -10L)
+                        previousResult = 0;
+                }
+            }
+            else if (corobic == 1)
+            {
+                isKeyChain = isKey;
+                if (!isKeyChain)
+                    EldaVikNFCReader.NFCReader.WaitSticker();
+                else
+                    EldaVikNFCReader.NFCReader.WaitKeyChain();
+                return 0L;
+            }
+            else if (corobic == 2)
+            {
+                EldaVikNFCReader.NFCReader.EndSticker();
+                return 0L;
+            }
+
+            return 0L;
+        }
+
+        /// <summary>
+        /// With a key chain nothing is sent to the service; the candidate becomes the sticker and 1
+        /// is returned. The sticker argument is not used.
+        /// </summary>
+        public long SaveTenant(string sticker = null)
+        {
+            try
+            {
+                // An existing sticker takes precedence over a freshly read candidate, so a tenant
+                // who already has one keeps that number.
+                if (this.tenant.Sticker != null)
+                    this.tenant.CandidateSticker = this.tenant.Sticker;
+
+                SaveTenantResponse res = null;
+                if (!isKeyChain)
+                    res = WSClient.SaveTenant(this.tenant);
+
+                if (!isKeyChain && (res == null || res.SaveTenantResult == null))
+                {
+                    string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                    log.Trace(string.Format("Returned null response in {0} method", methodName));
+                    return -6L;
+                }
+
+                // On failure the candidate is dropped and the service error code is returned; a
+                // null response gives -6, an exception -1.
+                if (!isKeyChain && !res.SaveTenantResult.SuccessBool)
+                {
+                    this.Tenant.CandidateSticker = null;
+                }
+                else
+                {
+                    this.Tenant.Sticker = this.Tenant.CandidateSticker;
+                }
+
+                if (!isKeyChain && !res.SaveTenantResult.SuccessBool)
+                {
+                    return res.SaveTenantResult.ErrorArr.ErrorCode;
+                }
+
+                return 1L;
+            }
+            catch (Exception ex)
+            {
+                string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(ex, methodName);
+                return -1L;
+            }
+
+        }
+
+        /// <summary>
+        /// Saves edited tenant fields without touching the sticker; returns 1, the service error
+        /// code, -6 for no response or -1 on exception.
+        /// </summary>
+        public long SaveChangeTenant()
+        {
+            try
+            {
+                SaveTenantFieldsResponse res = null;
+                res = WSClient.SaveTenantFields(this.tenant);
+
+                if (res == null || res.SaveTenantFieldsResult == null)
+                {
+                    string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                    log.Trace(string.Format("Returned null response in {0} method", methodName));
+                    return -6L;
+                }
+
+                if (!res.SaveTenantFieldsResult.SuccessBool)
+                {
+                    return res.SaveTenantFieldsResult.ErrorArr.ErrorCode;
+                }
+
+                return 1L;
+            }
+            catch (Exception ex)
+            {
+                string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(ex, methodName);
+                return -1L;
+            }
+        }
+
+        /// <summary>
+        /// Read sticker number from chip.
+        /// </summary>
+        /// <returns>Long value that represents sticker number or status code.</returns>
+        private long ReadStickerNo()
+        {
+            long result;
+            long id = 0;
+            // Only a positive existing sticker is passed to the key chain read; otherwise 0 is
+            // passed.
+            if (this.tenant.Sticker.HasValue && this.tenant.Sticker.Value > 0)
+            {
+                id = this.tenant.Sticker.Value;
+            }
+
+            if (isKeyChain)
+            {
+                result = EldaVikNFCReader.NFCReader.ReadKeyChain(id);
+
+            }
+            else
+            {
+                result = EldaVikNFCReader.NFCReader.ReadSticker();
+            }
+
+
+            // Only the first below -10 code of a sequence is remembered, so ProgramSticker can
+            // compare the next read against it.
+            if (result < -10L)
+            {
+                if (previousResult == 0)
+                    previousResult = result;
+
+                return result;
+            }
+            else
+            {
+                switch (result)
+                {
+                    case -4L:
+                        return -4L;
+                    case -3L:
+                        return -3L;
+                    case 2L:
+                        return 2L;
+                    case -10L:
+                        return -10L;
+                    // Any other value is taken as a new sticker number and written to the chip at
+                    // once.
+                    default:
+                        this.tenant.CandidateSticker = result;
+                        return WriteStiker();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writing sticker number to chip.
+        /// </summary>
+        /// <returns>Long value that represents the status of the write.</returns>
+        private long WriteStiker()
+        {
+
+            Enums.NFCOperationStatus result = EldaVikNFCReader.NFCWriter.WriteStiker(this.tenant, isKeyChain);
+
+            // Maps writer status to this class's codes: -10 no memory, -5 core error, 2 failed, 1
+            // otherwise.
+            switch (result)
+            {
+                case Enums.NFCOperationStatus.ERR_NO_RAM:
+                    return -10L;
+                case Enums.NFCOperationStatus.ERR_CORE:
+                    return -5L;
+                case Enums.NFCOperationStatus.FAILED:
+                    return 2L;
+                default:
+                    break;
+            }
+            return 1L;
+        }
+
+        public void WriteTempNo()
+        {
+            EldaVikNFCReader.NFCWriter.WriteTemporaryNo();
+        }
+
+
+        public void ReadData()
+        {
+            EldaVikNFCReader.NFCReader.ReadInitial(isKeyChain);
+        }
+
+
+        #endregion
+    }
+}

@@ -1,0 +1,865 @@
+using Common.Constant;
+using Common.Enums;
+using Common.Model;
+using Common.Utils;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using PrinterField = Common.Enums.Enums.PrinterField;
+
+namespace PCLocationVipDymoLabelWriter.Templates
+{
+	/// <summary>
+	/// Builds DYMO label XML by appending template objects top to bottom, advancing TOP after each
+	/// row.
+	/// </summary>
+	public static class XmlLabelGenerator
+	{
+		public static string GenerateLabelXML(List<PrinterValueModel> fieldList, bool isPreview)
+		{
+			StringBuilder sb = new StringBuilder();
+			sb.Append(XmlTemplate.LabelXmlTop);
+
+			#region field
+
+			//HeightとWidthは実際の5倍の値にしておく(4000dpiなので)
+			const int MAX_WIDTH = 3060;
+			// Example: with the company name header, the first row sits at 130 and the next starts
+			// at 130 + 180 + 300 = 610.
+			const int BASE_HEIGHT = 130;
+			const int WIDTH = 1140;
+			const int HEIGHT = 180;
+			const int MARGIN_WIDTH = 150;
+
+			int NAME_ELEMENT_NUMBER = 1;
+			// Counts objects placed since the last separator, so a line is drawn only under a
+			// group that printed something.
+			int elementCount = 0;
+
+			//項目の開始位置を指定していく。
+			int TOP = BASE_HEIGHT;
+
+			//上ラベル
+			int top1Index = fieldList.FindIndex(o => o.Field == PrinterField.CompanyName);
+			// An uploaded logo takes the header slot and the company name is not shown at the top,
+			// but still appears lower down on the right.
+			int uploadIndex = fieldList.FindIndex(o => o.Field == PrinterField.Upload);
+			if (uploadIndex >= 0)
+			{
+                // The bundled template logo is written to a fixed temp file name each time,
+                // overwriting any previous copy, as the fallback image source.
+                var fileName = System.IO.Path.GetTempPath() + "TMP.png";
+
+                var img = Resource.TemplateLogo;
+                img.Save(fileName);
+
+                sb.AppendFormat(
+                    XmlTemplate.ImageForDymoConnectSDKXMLObject,
+                    NAME_ELEMENT_NUMBER,
+                    MARGIN_WIDTH,
+                    TOP,
+                    WIDTH,
+                    HEIGHT + 300, //大きめに設定しておかないと文字切れする
+                    GetImage(isPreview, fieldList[uploadIndex].Value, fileName)
+                    );
+
+                NAME_ELEMENT_NUMBER++;
+                elementCount++;
+                // The logo row advances 180 + 430 = 610, the same total as the header-text row
+                // advances below.
+                TOP = TOP + HEIGHT + 430;
+            }
+            else if (top1Index >= 0)
+            {
+                sb.AppendFormat(
+                    XmlTemplate.HeaderLabelXmlObject,
+                    NAME_ELEMENT_NUMBER,
+                    MARGIN_WIDTH,
+                    TOP,
+                    WIDTH,
+                    HEIGHT + 300, //大きめに設定しておかないと文字切れする
+                    fieldList[top1Index].Value
+                );
+                NAME_ELEMENT_NUMBER++;
+                elementCount++;
+
+                //奇数の場合の移動のために少し足しておく
+                TOP = TOP + HEIGHT + 300;
+            }
+            //上ラベル2
+            int top2Index = fieldList.FindIndex(o => o.Field == PrinterField.CompanyCountryLocationName);
+			// Values of 14 characters or fewer take one normal row; longer ones are split on
+			// single spaces into smaller rows.
+			if (top2Index >= 0)
+			{
+				//文字数が14を超えて長い場合は要素を分解してスペースで並び替える
+				if (fieldList[top2Index].Value.Length > 14)
+				{
+					char[] delimiterChars = { ' ' };
+					string[] strArray = fieldList[top2Index].Value.Split(delimiterChars);
+
+					for (int i = 0; i < strArray.Length; i++)
+					{
+						// Split parts are wrapped as CDATA, but the single-part branch still
+						// prints the raw value, not strArray[0].
+						strArray[i] = XmlHandlerUtil.CreateCDataValue(strArray[i]);
+					}
+
+					// One part means no spaces, so the long text stays on one row at full height
+					// and TOP advances 140.
+					if (strArray.Length == 1)
+					{
+						//テキストオブジェクトをXMLの階層構造で定義している
+						sb.AppendFormat(
+							XmlTemplate.LabelXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT,
+							fieldList[top2Index].Value
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+					}
+					else if (strArray.Length == 2)
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT - 40,
+							strArray[0]
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT - 40,
+							strArray[1]
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+					}
+					else if (strArray.Length == 3)
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT - 40,
+							string.Format("{0} {1}", strArray[0], strArray[1])
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT - 40,
+							strArray[2]
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+					}
+					else
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT - 40,
+							string.Format("{0} {1}", strArray[0], strArray[1])
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							HEIGHT - 40,
+							string.Format("{0} {1}", strArray[2], strArray[3])
+							);
+
+						NAME_ELEMENT_NUMBER++;
+						elementCount++;
+
+						TOP = TOP + HEIGHT - 40;
+					}
+				}
+				else
+				{
+					sb.AppendFormat(
+						XmlTemplate.LabelXmlObject,
+						NAME_ELEMENT_NUMBER,
+						MARGIN_WIDTH,
+						TOP,
+						WIDTH,
+						HEIGHT,
+						fieldList[top2Index].Value
+						);
+
+					NAME_ELEMENT_NUMBER++;
+					elementCount++;
+
+					TOP = TOP + HEIGHT;
+				}
+			}
+
+			//20059040 区切り線追加
+			if (elementCount > 0)
+			{
+				// The line is drawn 50 above TOP, inside the bottom of the last row, and TOP then
+				// moves 75 so the next group clears it.
+				sb.AppendFormat(
+					XmlTemplate.LineXMLObject,
+					MARGIN_WIDTH,      //X Axis sb.start from Left 
+					(TOP - 50),        //Y Axis sb.start from Top 
+					WIDTH
+				);
+				elementCount = 0;
+				TOP = TOP + 75;
+			}
+
+			//Account Id
+			int accountIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.AccountId);
+			if (accountIdIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObject,
+					NAME_ELEMENT_NUMBER,
+					MARGIN_WIDTH,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[accountIdIndex].Value
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//User Code
+			int userCodeIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserCode);
+			if (userCodeIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObject,
+					NAME_ELEMENT_NUMBER,
+					MARGIN_WIDTH,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[userCodeIndex].Value
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//user name (first name)
+			int firstNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserNameFirstName);
+			if (firstNameIndex >= 0)
+			{
+				// First and last name share one row, each half the width less 10, with a 20-unit
+				// gap between them.
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObject, 
+					NAME_ELEMENT_NUMBER,
+
+					//HeightとWidthは実際の5倍の値で計算してある(4000dpiなので)
+					MARGIN_WIDTH,        //Label_XAxis
+					TOP,                 //Label_YAxis
+					WIDTH / 2 - 10,      //Label.XWidth
+					HEIGHT,              //Label.Height
+					fieldList[firstNameIndex].Value //first name値
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+			}
+
+			//user name (last name)
+			int lastNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserNameLastName);
+			if (lastNameIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelRightXmlObject, 
+					NAME_ELEMENT_NUMBER,
+					
+
+					MARGIN_WIDTH + WIDTH / 2 + 10,        //Label_XAxis
+					TOP,                 //Label_YAxis
+					WIDTH / 2 - 10,      //Label.XWidth
+					HEIGHT,              //Height
+					fieldList[lastNameIndex].Value //last name値
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+			else if (firstNameIndex >= 0)
+			{
+				TOP = TOP + HEIGHT;
+			}
+
+			//20059040 区切り線追加
+			if (elementCount > 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LineXMLObject,
+					MARGIN_WIDTH,      //X Axis sb.start from Left 
+					(TOP - 50),        //Y Axis sb.start from Top 
+					WIDTH
+				);
+				TOP = TOP + 75;
+				elementCount = 0;
+			}
+
+			//Furigana
+			int furiganaIndex = fieldList.FindIndex(o => o.Field == PrinterField.Furigana);
+			if (furiganaIndex >= 0)
+			{
+				//文字数が14を超えて長い場合は要素を分解してスペースで並び替える
+				int eachElementWidth = HEIGHT + 60;
+				if (fieldList[furiganaIndex].Value.Length > 14)
+				{
+					char[] delimiterChars = { ' ' };
+					string[] strArray = fieldList[furiganaIndex].Value.Split(delimiterChars);
+
+					for (int i = 0; i < strArray.Length; i++)
+					{
+						strArray[i] = XmlHandlerUtil.CreateCDataValue(strArray[i]);
+					}
+
+					if (strArray.Length == 1)
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth,
+							strArray[0]
+							);
+
+                        NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth;
+					}
+					else if (strArray.Length == 2)
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth - 40,
+							strArray[0]
+							);
+
+						NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth - 40;
+
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth - 40,
+							strArray[1]
+							);
+
+						NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth - 40;
+					}
+					else if (strArray.Length == 3)
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth - 40,
+							string.Format("{0} {1}", strArray[0], strArray[1])
+							);
+
+						NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth - 40;
+
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth - 40,
+							strArray[2]
+							);
+
+						NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth - 40;
+					}
+					else
+					{
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth - 40,
+							string.Format("{0} {1}", strArray[0], strArray[1])
+							);
+
+						NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth - 40;
+
+						sb.AppendFormat(
+							XmlTemplate.LabelSmallXmlObject,
+							NAME_ELEMENT_NUMBER,
+							MARGIN_WIDTH,
+							TOP,
+							WIDTH,
+							eachElementWidth - 40,
+							string.Format("{0} {1}", strArray[2], strArray[3])
+							);
+
+						NAME_ELEMENT_NUMBER++;
+                        elementCount++;
+
+                        TOP = TOP + eachElementWidth - 40;
+					}
+				}
+				else
+				{
+					string aboutData = fieldList[furiganaIndex].Value;
+
+					sb.AppendFormat(
+						XmlTemplate.LabelXmlObject,
+						NAME_ELEMENT_NUMBER,
+						MARGIN_WIDTH,
+						TOP,
+						WIDTH,
+						eachElementWidth,
+						aboutData
+						);
+
+					NAME_ELEMENT_NUMBER++;
+                    elementCount++;
+
+                    TOP = TOP + eachElementWidth;
+				}
+			}
+
+			//company employee id
+			int employeeIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.CompanyEmployeeId);
+			if (employeeIdIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObject, 
+					NAME_ELEMENT_NUMBER,
+					
+					MARGIN_WIDTH,        //Label_XAxis
+					TOP,                 //Label_YAxis
+					WIDTH,               //Label.XWidth
+					HEIGHT,              //Label.Height
+					fieldList[employeeIdIndex].Value //Employee値
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//Department
+			int departmentIndex = fieldList.FindIndex(o => o.Field == PrinterField.DepartmentName);
+			if (departmentIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObject,
+					NAME_ELEMENT_NUMBER,
+					
+					MARGIN_WIDTH,        //Label_XAxis
+					TOP,                 //Label_YAxis
+					WIDTH,               //Label.XWidth
+					HEIGHT,              //Label.Height
+					fieldList[departmentIndex].Value //Department値
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//Job Title
+			int jobTitleIndex = fieldList.FindIndex(o => o.Field == PrinterField.JobTitle);
+			if (jobTitleIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObject,
+					NAME_ELEMENT_NUMBER,
+
+					MARGIN_WIDTH,        //Label_XAxis
+					TOP,                 //Label_YAxis
+					WIDTH,               //Label.XWidth
+					HEIGHT,              //Label.Height
+					fieldList[jobTitleIndex].Value //Job Title値
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//Company Name (right)
+			if (top1Index >= 0)
+			{
+				// The company name is placed on the right half at the bottom of the ID block,
+				// while X starts at the midpoint plus 10.
+				sb.AppendFormat(
+					XmlTemplate.LabelRightXmlObject,
+					NAME_ELEMENT_NUMBER,
+
+					MARGIN_WIDTH + WIDTH / 2 + 10,        //Label_XAxis
+					TOP,                 //Label_YAxis
+					WIDTH / 2 - 10,      //Label.XWidth
+					HEIGHT,              //Label.Height
+					fieldList[top1Index].Value //Company Name値
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//20059040 区切り線追加
+			if (elementCount > 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LineXMLObject,
+					MARGIN_WIDTH,      //X Axis sb.start from Left 
+					(TOP - 50),        //Y Axis sb.start from Top 
+					WIDTH
+				);
+				elementCount = 0;
+				// Only 15 is added here because the note below is positioned absolutely, not from
+				// TOP.
+				TOP = TOP + 15;
+			}
+
+			//Note
+			int noteIndex = fieldList.FindIndex(o => o.Field == PrinterField.Note);
+			if (noteIndex >= 0)
+			{
+				// The note is pinned near the bottom: 3060 − (180 + 440) = 2440, whatever the
+				// fields above used.
+				int noteHeight = MAX_WIDTH - (HEIGHT + 440);
+				sb.AppendFormat(
+					XmlTemplate.HeaderLabelXmlObject,
+					NAME_ELEMENT_NUMBER,
+
+					MARGIN_WIDTH,
+					noteHeight,
+					WIDTH,
+					HEIGHT + 320,
+					fieldList[noteIndex].Value
+					);
+
+				NAME_ELEMENT_NUMBER++;
+				elementCount++;
+				// TOP is not read again after the note, so this advance has no effect on the
+				// output.
+				TOP = TOP + noteHeight;
+			}
+
+			#endregion
+
+			sb.Append(XmlTemplate.LabelXmlBottom);
+
+			return sb.ToString();
+
+		}
+
+		/// <summary>
+		/// Key-chain layout: rows span 3000 wide and are 200 tall, starting at 200 from the top.
+		/// </summary>
+		public static string GenerateLabelXMLKeyChain(List<PrinterValueModel> fieldList)
+		{
+			StringBuilder sb = new StringBuilder();
+			//XMLの最初のお決まり
+			sb.Append(XmlTemplate.LabelXmlTopKeyChain);
+
+			#region field
+
+			//HeightとWidthは実際の5倍の値にしておく(4000dpiなので)
+			const int BASE_WIDTH = 200;
+			const int HEIGHT = 200;
+			const int WIDTH = 3000;
+
+			int NAME_ELEMENT_NUMBER = 1;
+			int WIDTH_MARGIN = 150;
+
+			//項目の開始位置を指定していく。
+			int TOP = BASE_WIDTH;
+			//LEFTは動的に変わる可能性があるので、MARGIN_WIDTHで固定ではなく、変数化しておく
+
+			#region Header
+			int twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserNameFirstName);
+			//ラベル
+			if (twoElementIndex >= 0)
+			{
+				// The first name is the large header line; TOP then advances 200 + 220 = 420.
+				sb.AppendFormat(
+					XmlTemplate.HeaderLabelXmlObject,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT + 180,
+					fieldList[twoElementIndex].Value
+				);
+				TOP = TOP + HEIGHT + 220;
+				NAME_ELEMENT_NUMBER++;
+			}
+			#endregion
+
+			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.AccountId);
+			int twoElementIndex2 = fieldList.FindIndex(o => o.Field == PrinterField.UserNameLastName);
+			// Account ID and last name share one row as "id / last"; either alone takes the row by
+			// itself.
+			if (twoElementIndex >= 0 && twoElementIndex2 >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[twoElementIndex].Value + " / " + fieldList[twoElementIndex2].Value
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+			else if (twoElementIndex >= 0 && twoElementIndex2 < 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[twoElementIndex].Value
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+			else if (twoElementIndex < 0 && twoElementIndex2 >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[twoElementIndex2].Value
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+
+			//22か所まで出力できる
+			//しかし、ミリ表記では足りない可能性があるので、6cmで出力している
+			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.CompanyCountryLocationName);
+			int twoElementIndex3 = fieldList.FindIndex(o => o.Field == PrinterField.UserNameMiddleName);
+			int twoElementIndex4 = fieldList.FindIndex(o => o.Field == PrinterField.KeyChainLastName);
+			// Middle name is read only in this branch and indexed without a check, so it must be
+			// in the list and non-empty whenever location and key-chain last name are both
+			// present.
+			if (twoElementIndex >= 0 && twoElementIndex4 >= 0)
+			{
+				//6cmで足りるはずなので、要素が15より長いかモニタリングしておく
+				if (fieldList[twoElementIndex].Value.Length > 22)
+					sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT - 50,
+					fieldList[twoElementIndex].Value.Substring(0, 22) + ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) + " (" + fieldList[twoElementIndex4].Value + ")"
+				);
+
+				else if (fieldList[twoElementIndex].Value.Length > 15)
+					sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT - 50,
+					fieldList[twoElementIndex].Value + ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) + " (" + fieldList[twoElementIndex4].Value + ")"
+				);
+
+				else
+					sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[twoElementIndex].Value + ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) + " (" + fieldList[twoElementIndex4].Value + ")"
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+			else if (twoElementIndex >= 0 && twoElementIndex4 < 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[twoElementIndex].Value
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+			else if (twoElementIndex < 0 && twoElementIndex4 >= 0)
+			{
+				// Without a location only the key-chain last name is printed, in parentheses with
+				// a leading space.
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					" (" + fieldList[twoElementIndex4].Value + ")"
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+
+			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.KeyChainEmployeeId);
+			if (twoElementIndex >= 0)
+			{
+				sb.AppendFormat(
+					XmlTemplate.LabelXmlObjectKeyChain,
+					NAME_ELEMENT_NUMBER,
+
+					//左マージン
+					WIDTH_MARGIN,
+					TOP,
+					WIDTH,
+					HEIGHT,
+					fieldList[twoElementIndex].Value
+				);
+				NAME_ELEMENT_NUMBER++;
+				TOP = TOP + HEIGHT;
+			}
+
+			#endregion
+			//XMLの最後のお決まり
+			sb.Append(XmlTemplate.LabelXmlBottom);
+
+			return sb.ToString();
+
+		}
+
+		/// <summary>
+		/// 保存してあるuserLogoPathがあれば読み込み、なければtemplateLogoPathを読み込んでBase64で返す
+		/// </summary>
+		private static string GetImage(bool isPreview, string userLogoPath, string templateLogoPath)
+		{
+			// A user logo path that does not exist falls back to the template file; the bytes are
+			// sent as Base64 inside the XML.
+			byte[] previewImage = null;
+			//アップロードしていなかったらTEMPLATEから読み込む
+			previewImage = File.Exists(userLogoPath) ? File.ReadAllBytes(userLogoPath) : File.ReadAllBytes(templateLogoPath);
+			//ImageからBase64への変換だと印刷時にpngファイルが保存されるときに同じファイル名だと
+			//PNG形式ではないというのでエラーになる
+			return Convert.ToBase64String(previewImage);
+		}
+	}
+}

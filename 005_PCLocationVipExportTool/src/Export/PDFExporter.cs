@@ -1,0 +1,75 @@
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Common.Model;
+
+namespace PCLocationVipExportTool.Export
+{
+    public class PDFExporter
+    {
+        /// <summary>
+        /// Writes labels three per row to a timestamped PDF in the temp folder, then opens it with
+        /// the default viewer. A null or empty list does nothing.
+        /// </summary>
+        public static void Export(List<TenantModel> list, string locationName)
+        {
+            if (list == null || list.Count == 0) return;
+            // Labels are sorted by Sticker so the printed order follows the sticker numbers.
+            List<TenantModel> result = list.OrderBy(t => t.Sticker).ToList();
+            string file = string.Format(@"{0}Labels_{1}_{2:yyyyMMddhhmmss}.pdf", Path.GetTempPath(), locationName, DateTime.Now);
+            int RowNum = 3;
+
+            FileStream fs = new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.None);
+            Document document = new Document(PageSize.LETTER, 5f, 0f, 10f, 10f);
+            PdfWriter.GetInstance(document, fs);
+            document.Open();
+            // Ten rows fit each Letter page: (792 - 40) / 10 = 75.2 points per row.
+            float rowHeight = (PageSize.LETTER.Height - 40f) / 10;
+
+            PdfPTable tbl = new PdfPTable(RowNum);
+            tbl.TotalWidth = PageSize.LETTER.Width;
+            tbl.DefaultCell.Border = Rectangle.NO_BORDER;
+            tbl.WidthPercentage = 100f;
+
+            foreach (TenantModel tenant in result)
+            {
+                Chunk p1 = new Chunk(tenant.Plate, new Font(Font.FontFamily.HELVETICA, 14, Font.BOLD));
+                // Missing make, color or name prints as "--" so every label keeps the same line
+                // layout.
+                Chunk p2 = new Chunk(string.Format("\n\n{0} \\ {1}\n{2} ({3})\n", 
+                    string.IsNullOrEmpty(tenant.Make) ? "--" : tenant.Make,
+                    string.IsNullOrEmpty(tenant.Color) ? "--" : tenant.Color,
+                    string.IsNullOrEmpty(tenant.Name) ? "--" : tenant.Name,
+                    tenant.StickerString), new Font(Font.FontFamily.HELVETICA, 10));
+                Chunk p3 = new Chunk(tenant.SuiteNumber, new Font(Font.FontFamily.HELVETICA, 10));
+                Phrase myPhrase = new Phrase();
+                myPhrase.Add(p1); myPhrase.Add(p2); myPhrase.Add(p3);
+                PdfPCell cell = new PdfPCell(myPhrase);
+                cell.Border = Rectangle.NO_BORDER;
+                cell.FixedHeight = rowHeight;
+                cell.HorizontalAlignment = Element.ALIGN_CENTER;
+                cell.VerticalAlignment = Element.ALIGN_MIDDLE;
+                tbl.AddCell(cell);
+            }
+
+            // iText leaves out an incomplete final table row, so blank cells fill it. For example,
+            // 7 labels get 2 blanks.
+            if (result.Count % RowNum < RowNum)
+            {
+                for(int i = 0; i < RowNum - result.Count % 3; i++)
+                {
+                    tbl.AddCell("");
+                }
+            }
+
+            document.Add(tbl);
+            document.Close();
+            fs.Close();
+            Process.Start(new ProcessStartInfo(file));
+        }
+    }
+}

@@ -291,5 +291,26 @@ namespace Common.Enums
             /// </summary>
             Unregistered = 1
         }
+
+        /// <summary>
+        /// Label status of a queued print job, sent to the service as DictTenantPrintLabelStatus
+        /// </summary>
+        public enum PrintKeyChainStatuses : byte
+        {
+            /// <summary>
+            /// Waits Print
+            /// </summary>
+            WaitsPrint = 1,
+
+            /// <summary>
+            /// Print Now Success
+            /// </summary>
+            PrintNowSuccess = 2,
+
+            /// <summary>
+            /// Print Later Success
+            /// </summary>
+            PrintLaterSuccess = 3
+        }
     }
 }

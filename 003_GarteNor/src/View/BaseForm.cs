@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Common.Enums;
 
-using DraraDorVipNFCReader.Configuration.Implementation;
 
 namespace GarteNor.View
 {

@@ -3,7 +3,7 @@ using PrinterField = Common.Enums.Enums.PrinterField;
 using Common.Model;
 using Common.Utils;
 using NLogUtil;
-using DraraDorVipDymoLabelWriter;
+using PCLocationVipDymoLabelWriter;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -33,9 +33,9 @@ namespace GarteNor.View
         /// GetConfiguration call decides which document SaveConfiguration writes.
         /// </summary>
         private static XmlDocument Document;
-        private static LocationInfoDraraDorVip _locationInfo;
+        private static LocationInfoPCLocationVip _locationInfo;
 
-        public PrinterConfigForm(LocationInfoDraraDorVip locationInfo)
+        public PrinterConfigForm(LocationInfoPCLocationVip locationInfo)
         {
             InitializeComponent();
             // Must be set before GetConfiguration so that a newly created default entry carries
@@ -123,7 +123,7 @@ namespace GarteNor.View
             {
                 this.cbKeyChain.Checked = false;
             }
-            if (el.GetElementsByTagName(PrinterField.DymoTicket.ToString()).Count > 0)
+            if (el.GetElementsByTagName(PrinterField.Dymo.ToString()).Count > 0)
             {
                 this.cbDymo.Checked = true;
             }
@@ -131,7 +131,7 @@ namespace GarteNor.View
             {
                 this.cbDymo.Checked = false;
             }
-            if (el.GetElementsByTagName(PrinterField.Envelope.ToString()).Count > 0)
+            if (el.GetElementsByTagName(PrinterField.Envelop.ToString()).Count > 0)
             {
                 this.cbEnvelop.Checked = true;
             }
@@ -139,7 +139,7 @@ namespace GarteNor.View
             {
                 this.cbEnvelop.Checked = false;
             }
-            if (el.GetElementsByTagName(PrinterField.VehicleTicket.ToString()).Count > 0)
+            if (el.GetElementsByTagName(PrinterField.VTicket.ToString()).Count > 0)
             {
                 this.cbVTicket.Checked = true;
             }
@@ -155,9 +155,9 @@ namespace GarteNor.View
             {
                 this.cbLocation.Checked = false;
             }
-            if (el.GetElementsByTagName(PrinterField.LocationText.ToString()).Count > 0)
+            if (el.GetElementsByTagName(PrinterField.LocationName.ToString()).Count > 0)
             {
-                var nod = el.GetElementsByTagName(PrinterField.LocationText.ToString())[0].OuterXml;
+                var nod = el.GetElementsByTagName(PrinterField.LocationName.ToString())[0].OuterXml;
                 // Skips the 20 characters of `<LocationText name="` and then drops the trailing `"
                 // />`. This works only because XmlDocument writes the attribute back as name="…"
                 // without spaces, whatever spacing SaveConfiguration spliced in.
@@ -172,7 +172,7 @@ namespace GarteNor.View
             {
                 this.cbSpot.Checked = false;
             }
-            if (el.GetElementsByTagName(PrinterField.PmoveOut.ToString()).Count > 0)
+            if (el.GetElementsByTagName(PrinterField.ValidTo.ToString()).Count > 0)
             {
                 this.cbMoveOut.Checked = true;
             }
@@ -284,7 +284,7 @@ namespace GarteNor.View
             }
             if (this.cbVTicket.Checked)
             {
-                XmlNode node = xDoc.CreateElement(PrinterField.VehicleTicket.ToString());
+                XmlNode node = xDoc.CreateElement(PrinterField.VTicket.ToString());
                 element1.AppendChild(node);
             }
             if (this.cbLocation.Checked)
@@ -292,7 +292,7 @@ namespace GarteNor.View
                 XmlNode node = xDoc.CreateElement(PrinterField.Location.ToString());
                 element1.AppendChild(node);
             }
-            element1.AppendChild(xDoc.CreateElement(PrinterField.LocationText.ToString()));
+            element1.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
             // Adds the name attribute by cutting the closing "/>" off the child just appended and
             // re-parsing the whole inner XML. LocationText must therefore be the last child at
             // this point. EncodeName escapes spaces, quotes and other characters not allowed in an
@@ -308,7 +308,7 @@ namespace GarteNor.View
             }
             if (this.cbMoveOut.Checked)
             {
-                XmlNode node = xDoc.CreateElement(PrinterField.PmoveOut.ToString());
+                XmlNode node = xDoc.CreateElement(PrinterField.ValidTo.ToString());
                 element1.AppendChild(node);
             }
             if (this.cbCustom.Checked)
@@ -333,12 +333,12 @@ namespace GarteNor.View
             }
             if (this.cbDymo.Checked)
             {
-                XmlNode node = xDoc.CreateElement(PrinterField.DymoTicket.ToString());
+                XmlNode node = xDoc.CreateElement(PrinterField.Dymo.ToString());
                 element1.AppendChild(node);
             }
             if (this.cbEnvelop.Checked)
             {
-                XmlNode node = xDoc.CreateElement(PrinterField.Envelope.ToString());
+                XmlNode node = xDoc.CreateElement(PrinterField.Envelop.ToString());
                 element1.AppendChild(node);
             }
             if (!string.IsNullOrEmpty(strPath))
@@ -427,9 +427,9 @@ namespace GarteNor.View
         {
             XmlNode defaultElement1 = xDoc.CreateElement("a" + _locationId.Replace(" ", ""));
             defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.Name.ToString()));
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.VehicleTicket.ToString()));
+            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.VTicket.ToString()));
             defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.Location.ToString()));
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.LocationText.ToString()));
+            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
             // _locationInfo is null when GetConfiguration runs before any form has been created,
             // which gives an empty location text.
             if (_locationInfo == null)
@@ -563,10 +563,10 @@ namespace GarteNor.View
                 values.Add(new PrinterValueModel { Field = PrinterField.Name, Value = "Last Name" });
 
             //For tag information
-            values.Add(new PrinterValueModel { Field = PrinterField.StickerNumber, Value = "Sticker number" });
+            values.Add(new PrinterValueModel { Field = PrinterField.StickerString, Value = "Sticker number" });
             // These entries are added regardless of the checkboxes, with placeholder text, so the
             // preview always shows them.
-            values.Add(new PrinterValueModel { Field = PrinterField.FirstLastName, Value = "Firstname Lastname " });
+            values.Add(new PrinterValueModel { Field = PrinterField.FullName, Value = "Firstname Lastname " });
             values.Add(new PrinterValueModel { Field = PrinterField.SuiteNumber, Value = "Suite number" });
 
             // File.Exists returns false for a null or empty path, so a removed logo simply drops
@@ -574,19 +574,19 @@ namespace GarteNor.View
             if (cbLogo.Checked && File.Exists(strPath))
                 values.Add(new PrinterValueModel { Field = PrinterField.Logo, Value = strPath });
 
-            values.Add(new PrinterValueModel { Field = PrinterField.NFCMake, Value = "Make" });
-            values.Add(new PrinterValueModel { Field = PrinterField.NFCModel, Value = "Model" });
-            values.Add(new PrinterValueModel { Field = PrinterField.NFCNumberPlate, Value = "Plate" });
-            values.Add(new PrinterValueModel { Field = PrinterField.NFCColor, Value = "Color" });
+            values.Add(new PrinterValueModel { Field = PrinterField.Make, Value = "Make" });
+            values.Add(new PrinterValueModel { Field = PrinterField.Model, Value = "Model" });
+            values.Add(new PrinterValueModel { Field = PrinterField.Plate, Value = "Plate" });
+            values.Add(new PrinterValueModel { Field = PrinterField.Color, Value = "Color" });
 
             if (cbVTicket.Checked)
-                values.Add(new PrinterValueModel { Field = PrinterField.VehicleTicket, Value = "VTicket" });
+                values.Add(new PrinterValueModel { Field = PrinterField.VTicket, Value = "VTicket" });
 
             if (cbSpot.Checked)
                 values.Add(new PrinterValueModel { Field = PrinterField.Spot, Value = "Spot" });
 
             if (cbMoveOut.Checked)
-                values.Add(new PrinterValueModel { Field = PrinterField.PmoveOut, Value = "Valid To" });
+                values.Add(new PrinterValueModel { Field = PrinterField.ValidTo, Value = "Valid To" });
 
             if (cbCustom.Checked)
                 values.Add(new PrinterValueModel { Field = PrinterField.Custom, Value = "Custom" });

@@ -21,7 +21,6 @@ using GarteNor.NFCWriter;
 using GarteNor.ViewModel;
 using PCLocationVipDymoLabelWriter;
 using PCLocationVipExportTool;
-using PCLocationVipNFCReader.NFC.VIP;
 using PCLocationVipWSClient;
 using GarteNor.Properties;
 
@@ -191,7 +190,7 @@ namespace GarteNor.View
             {
                 SelectAllTenants();
                 if (tlvm.ExportToCSV(gvTenantList.SelectedRows))
-                    ShowAlert(string.Format("{0} records were exported successfully.", gvTenantList.SelectedRows.Count == 0 ? "All" : "Selected"), Enums.AlertDialogMode.Ok);
+                    ShowAlert(string.Format("{0} records were exported successfully.", gvTenantList.SelectedRows.Count == 0 ? "All" : "Selected"), Enums.AlertDialogMode.SingleButton);
                 DeselectAll();
             }
         }
@@ -249,10 +248,10 @@ namespace GarteNor.View
                         var removedName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
                         var printerValueList = GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, removedName.ToString());
                        
-                        if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Barcode.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
+                        if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.KeyChain.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
                         ps.btnSaveKeyChain_Click(true);
 
-                        if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.ProgramParkingBarcode.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
+                        if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Dymo.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
                         {
                             int selectedValue = 1;
                             while (selectedValue == 1)
@@ -272,7 +271,7 @@ namespace GarteNor.View
                             }
                         }
 
-                        if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.ProgramedTenantsBarcode.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
+                        if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Envelop.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
                         {
                             int selectedValue = 1;
                             while (selectedValue == 1)
@@ -339,10 +338,10 @@ namespace GarteNor.View
                             var removedName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
                             var printerValueList = GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, removedName.ToString());
 
-                            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Barcode.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
+                            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.KeyChain.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
                                 ps.btnSaveKeyChain_Click(false);
 
-                            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.ProgramParkingBarcode.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
+                            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Dymo.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
                             {
                                 int selectedValue = 1;
                                 while (selectedValue == 1)
@@ -363,7 +362,7 @@ namespace GarteNor.View
                                 }
                             }
 
-                            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.ProgramedTenantsBarcode.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
+                            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Envelop.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()) && PrinterTool.IsPrinterOnDevice())
                             {
                                 int selectedValue = 1;
                                 while (selectedValue == 1)
@@ -406,7 +405,7 @@ namespace GarteNor.View
                     var removedName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
                     GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, removedName.ToString());
 
-                    if (flag && ShowAlert("Please remove Key Chain and place next on programmer", Enums.AlertDialogMode.ContinueCancel) == DialogResult.OK)
+                    if (flag && ShowAlert("Please remove Key Chain and place next on programmer", Enums.AlertDialogMode.ContinueButton) == DialogResult.OK)
                         ps.btnSaveKeyChain_Click(true);
                     else
                     {
@@ -431,7 +430,7 @@ namespace GarteNor.View
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            if (ShowAlert(Strings.en_US.Resources.CONFIRM_CLOSE, Enums.AlertDialogMode.OkCancel) == DialogResult.OK)
+            if (ShowAlert(Strings.en_US.Resources.CONFIRM_CLOSE, Enums.AlertDialogMode.DoubleButton) == DialogResult.OK)
             {
                 notifyIcon1.Visible = false;
                 closeProgram = true;
@@ -441,7 +440,7 @@ namespace GarteNor.View
 
         private void btnCloseLogout_Click(object sender, EventArgs e)
         {
-            if (ShowAlert(Strings.en_US.Resources.CONFIRM_CLOSE, Enums.AlertDialogMode.OkCancel) == DialogResult.OK)
+            if (ShowAlert(Strings.en_US.Resources.CONFIRM_CLOSE, Enums.AlertDialogMode.DoubleButton) == DialogResult.OK)
             {
                 notifyIcon1.Visible = false;
                 closeProgram = true;
@@ -483,11 +482,11 @@ namespace GarteNor.View
                         e.Value = GarteNor.Properties.Resources.stat_new;
                         c.ToolTipText = "Unregistered";
                         break;
-                    case (int)Enums.TenantStatus.Registered:
+                    case (int)Enums.TenantStatus.PartialRegistration:
                         e.Value = GarteNor.Properties.Resources.stat_registered;
                         c.ToolTipText = "Registered";
                         break;
-                    case (int)Enums.TenantStatus.Saved:
+                    case (int)Enums.TenantStatus.FullRegistration:
                         e.Value = GarteNor.Properties.Resources.stat_full_registered;
                         c.ToolTipText = "Saved";
                         break;
@@ -522,10 +521,10 @@ namespace GarteNor.View
                     case (int)Enums.TenantStatus.Unregistered:
                         c.Value = GarteNor.Properties.Resources.but_press;
                         break;
-                    case (int)Enums.TenantStatus.Registered:
+                    case (int)Enums.TenantStatus.PartialRegistration:
                         c.Value = GarteNor.Properties.Resources.but_full_press;
                         break;
-                    case (int)Enums.TenantStatus.Saved:
+                    case (int)Enums.TenantStatus.FullRegistration:
                         c.Value = GarteNor.Properties.Resources.but_programmed_press;
                         break;
                 }
@@ -543,10 +542,10 @@ namespace GarteNor.View
                     case (int)Enums.TenantStatus.Unregistered:
                         c.Value = GarteNor.Properties.Resources.but_up;
                         break;
-                    case (int)Enums.TenantStatus.Registered:
+                    case (int)Enums.TenantStatus.PartialRegistration:
                         c.Value = GarteNor.Properties.Resources.but_full;
                         break;
-                    case (int)Enums.TenantStatus.Saved:
+                    case (int)Enums.TenantStatus.FullRegistration:
                         c.Value = GarteNor.Properties.Resources.but_programmed;
                         break;
                 }
@@ -619,22 +618,22 @@ namespace GarteNor.View
 
             this.xDocConfigurationField = PrinterConfigForm.GetConfiguration(isDedicatedSpotEnabled, name);
 
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.SuiteNumber.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.UnitNumber.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
                 && !string.IsNullOrEmpty(tenant.SuiteNumber))
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.SuiteNumber,
+                    Field = Enums.PrinterField.UnitNumber,
                     Value = tenant.SuiteNumber
                 });
             }
             
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Lastname.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Name.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
                 && !string.IsNullOrEmpty(tenant.Name))
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.Lastname,
+                    Field = Enums.PrinterField.Name,
                     Value = tenant.Surname
                 });
             }
@@ -642,7 +641,7 @@ namespace GarteNor.View
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.StickerId,
+                    Field = Enums.PrinterField.StickerString,
                     Value = tenant.StickerString
                 });
             }
@@ -650,7 +649,7 @@ namespace GarteNor.View
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.nameToPrint,
+                    Field = Enums.PrinterField.FullName,
                     Value = tenant.VipList[0].FirstName + " " + tenant.VipList[0].LastName
                 });
             }
@@ -658,20 +657,20 @@ namespace GarteNor.View
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.Note,
+                    Field = Enums.PrinterField.SuiteNumber,
                     Value = tenant.SuiteNumber
                 });
             }
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.LogoPictureImage.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Logo.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
             {
                 string uriImage = GetConfiguration(isDedicatedSpotEnabled, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()).DocumentElement
-                    ["a" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()].GetElementsByTagName(Enums.PrinterField.UriLogoPictureImage.ToString())[0].OuterXml.Substring(16);
+                    ["a" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()].GetElementsByTagName(Enums.PrinterField.LogoPath.ToString())[0].OuterXml.Substring(16);
                 uriImage = XmlConvert.DecodeName(uriImage.Substring(0, uriImage.Length - 4));
                 if (System.IO.File.Exists(uriImage))
                 {
                     printerValueList.Add(new PrinterValueModel()
                     {
-                        Field = Enums.PrinterField.LogoPictureImage,
+                        Field = Enums.PrinterField.Logo,
                         Value = uriImage
                     }
                     );
@@ -720,44 +719,44 @@ namespace GarteNor.View
                     Value = tenant.VTicket
                 });
             }
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.parkingSpotNumber.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Spot.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
                 && !string.IsNullOrEmpty(tenant.DedicatedSpot))
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.parkingSpotNumber,
+                    Field = Enums.PrinterField.Spot,
                     Value = tenant.DedicatedSpot
                 });
             }
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.DateValidTo.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.ValidTo.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
             {
                 if (tenant.ValidTo.HasValue)
                 {
                     printerValueList.Add(new PrinterValueModel()
                     {
-                        Field = Enums.PrinterField.DateValidTo,
+                        Field = Enums.PrinterField.ValidTo,
                         Value = tenant.ValidTo.Value.ToShortDateString()
                     });
                 }
             }
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.CustomField.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Custom.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
                 && !string.IsNullOrEmpty(tenant.CustomField))
             {
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.CustomField,
+                    Field = Enums.PrinterField.Custom,
                     Value = tenant.CustomField
                 });
             }
-            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.LocationName.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
+            if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.Location.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
                 && !string.IsNullOrEmpty(location))
             {
                 string locationNameValue = GetConfiguration(isDedicatedSpotEnabled, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()).DocumentElement
-                    ["a" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()].GetElementsByTagName(Enums.PrinterField.LocationNameValue.ToString())[0].OuterXml.Substring(20);
+                    ["a" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()].GetElementsByTagName(Enums.PrinterField.LocationName.ToString())[0].OuterXml.Substring(20);
                 locationNameValue = XmlConvert.DecodeName(locationNameValue.Substring(0, locationNameValue.Length - 4));
                 printerValueList.Add(new PrinterValueModel()
                 {
-                    Field = Enums.PrinterField.LocationName,
+                    Field = Enums.PrinterField.Location,
                     Value = locationNameValue
                 }
                 );
@@ -862,7 +861,7 @@ namespace GarteNor.View
                 if (count[tlvm.ShowOption] <= 0)
                 {
                     if (check == true && closeProgram == false)
-                        ShowAlert("No Data Found", Enums.AlertDialogMode.Ok);
+                        ShowAlert("No Data Found", Enums.AlertDialogMode.SingleButton);
                 }
 
 
@@ -972,33 +971,33 @@ namespace GarteNor.View
 
                     if (printSTATUS == 2 && response != null)
                     {
-                        if (minimizedStatus != Enums.MinimizedStatus.Normal)
+                        if (minimizedStatus != Enums.MinimizedStatus.Online)
                             SetServerIconImage(true);
-                        minimizedStatus = Enums.MinimizedStatus.Normal;
+                        minimizedStatus = Enums.MinimizedStatus.Online;
                     }
                     else if(printSTATUS == 2 && response == null)
                     {
-                        if (minimizedStatus != Enums.MinimizedStatus.Server)
+                        if (minimizedStatus != Enums.MinimizedStatus.WithoutServer)
                             SetServerIconImage(false);
-                        if(minimizedStatus == Enums.MinimizedStatus.Normal)
+                        if(minimizedStatus == Enums.MinimizedStatus.Online)
                             NotifyServerLost();
-                        minimizedStatus = Enums.MinimizedStatus.Server;
+                        minimizedStatus = Enums.MinimizedStatus.WithoutServer;
                     }
                     else if (printSTATUS == 1 && response != null)
                     {
-                        if (minimizedStatus != Enums.MinimizedStatus.Printer)
+                        if (minimizedStatus != Enums.MinimizedStatus.WithoutPrinter)
                             SetServerIconImage(true);
-                        if (minimizedStatus == Enums.MinimizedStatus.Normal)
+                        if (minimizedStatus == Enums.MinimizedStatus.Online)
                             NotifyPrinterLost();
-                        minimizedStatus = Enums.MinimizedStatus.Printer;
+                        minimizedStatus = Enums.MinimizedStatus.WithoutPrinter;
                     }
                     else
                     {
-                        if (minimizedStatus != Enums.MinimizedStatus.Closed)
+                        if (minimizedStatus != Enums.MinimizedStatus.Offline)
                             SetServerIconImage(false);
-                        if (minimizedStatus == Enums.MinimizedStatus.Normal || minimizedStatus == Enums.MinimizedStatus.Printer || minimizedStatus == Enums.MinimizedStatus.Server)
+                        if (minimizedStatus == Enums.MinimizedStatus.Online || minimizedStatus == Enums.MinimizedStatus.WithoutPrinter || minimizedStatus == Enums.MinimizedStatus.WithoutServer)
                             NotifyPrinterAndSerwerLost();
-                        minimizedStatus = Enums.MinimizedStatus.Closed;
+                        minimizedStatus = Enums.MinimizedStatus.Offline;
                     }
 
                     if (response != null)
@@ -1229,7 +1228,7 @@ namespace GarteNor.View
                 currentCell = (DataGridViewButtonCell)gvTenantList.Rows[gvTenantList.CurrentRow.Index].Cells[17];
                 if (currentCell.Value == null) return;
 
-                if (currentCell.Value != null && (ShowAlert("Do you really want to remove this Tenant?", "Remove Tenant", Enums.AlertDialogMode.OkCancel) == DialogResult.OK))
+                if (currentCell.Value != null && (ShowAlert("Do you really want to remove this Tenant?", "Remove Tenant", Enums.AlertDialogMode.DoubleButton) == DialogResult.OK))
                 {
                     long id = (long)currentCell.Value;
                     if (tlvm.DeleteRegisterVip(id))
@@ -1237,7 +1236,7 @@ namespace GarteNor.View
                         ReloadData();
                     }
                     else
-                        ShowAlert(string.Format("An error has occurred while removing this tenant.  Please try again.{0}Contact Support@kestrel.example if this program persists.", Environment.NewLine), "ERROR", Enums.AlertDialogMode.Ok);
+                        ShowAlert(string.Format("An error has occurred while removing this tenant.  Please try again.{0}Contact Support@kestrel.example if this program persists.", Environment.NewLine), "ERROR", Enums.AlertDialogMode.SingleButton);
                 }
             }
         }
@@ -1345,10 +1344,10 @@ namespace GarteNor.View
         {
             string name = "a" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString().Replace(" ", "");
             XmlNode xPrinterConfigElement = xDoc.CreateElement(name);
-            xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.Lastname.ToString()));
+            xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.Name.ToString()));
             xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.VTicket.ToString()));
+            xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.Location.ToString()));
             xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.LocationName.ToString()));
-            xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.LocationNameValue.ToString()));
             if (tlvm.GetSelectedLocation(cbLocation.SelectedIndex) == null)
             {
                 xPrinterConfigElement.InnerXml = xPrinterConfigElement.InnerXml.Substring(0, xPrinterConfigElement.InnerXml.Length - 2) +
@@ -1360,10 +1359,10 @@ namespace GarteNor.View
                   "name = \"" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Name + "\" />";
             }
 
-            xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.LogoPicture.ToString()));
+            xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.VIP.ToString()));
 
             if (isDedicatedSpotEnabled)
-                xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.parkingSpotNumber.ToString()));
+                xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.Spot.ToString()));
 
             return xPrinterConfigElement;
         }
@@ -1402,7 +1401,7 @@ namespace GarteNor.View
                 else
                 {
                     lbSelect.Text = "PLEASE SELECT A LOCATION";
-                    ShowAlert("Please select a location", Enums.AlertDialogMode.Ok);
+                    ShowAlert("Please select a location", Enums.AlertDialogMode.SingleButton);
                 }
                 return false;
             }

@@ -4,7 +4,7 @@ using Common.Model.ResponseModel;
 using System;
 using NLogUtil;
 using Common.Consts;
-using EldaVikWSClient;
+using PCLocationVipWSClient;
 using System.Reflection;
 
 namespace GarteNor.ViewModel

@@ -7,7 +7,7 @@ namespace GarteNor.ViewModel
     public class MainViewModel
     {
         #region VARIABLES
-        private List<LocationInfoEldaVik> locations = new List<LocationInfoEldaVik>();
+        private List<LocationInfoPCLocationVip> locations = new List<LocationInfoPCLocationVip>();
         private List<DealerModel> dealers = new List<DealerModel>();
         #endregion
 
@@ -22,7 +22,7 @@ namespace GarteNor.ViewModel
         public void ReloadData(BindingSource bsLocations, BindingSource bsDealers, string nameGuid = null, string address = null, long? dealer = null)
         {
             bsLocations.Clear();
-            foreach (LocationInfoEldaVik location in this.locations)
+            foreach (LocationInfoPCLocationVip location in this.locations)
             {
                 bsLocations.Add(location);
             }

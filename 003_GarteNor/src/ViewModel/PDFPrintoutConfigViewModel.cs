@@ -1,5 +1,5 @@
 using Common.Model;
-using EldaVikExportTool;
+using PCLocationVipExportTool;
 using System.Collections.Generic;
 
 namespace GarteNor.ViewModel

@@ -3,8 +3,8 @@ using Common.Model;
 using Common.Model.RequestModel;
 using Common.Model.ResponseModel;
 using NLogUtil;
-using EldaVikNFCReader;
-using EldaVikWSClient;
+using PCLocationVipNFCReader;
+using PCLocationVipWSClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -23,14 +23,14 @@ namespace GarteNor.ViewModel
         #region VARIABLES
 
         NLogUtil.Logger log = new NLogUtil.Logger();
-        private LocationInfoEldaVik location = new LocationInfoEldaVik();
-        private List<DictionaryInfoEldaVik> dictionaries = new List<DictionaryInfoEldaVik>();
-        private PriceInfoEldaVik pricing = new PriceInfoEldaVik();
+        private LocationInfoPCLocationVip location = new LocationInfoPCLocationVip();
+        private List<DictionaryInfoPCLocationVip> dictionaries = new List<DictionaryInfoPCLocationVip>();
+        private PriceInfoPCLocationVip pricing = new PriceInfoPCLocationVip();
         private static bool isKeyChain = false;
         private long previousResult = 0;
 
         private TenantModel tenant;
-        public LocationInfoEldaVik Location
+        public LocationInfoPCLocationVip Location
         {
             get
             {
@@ -43,7 +43,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public List<DictionaryInfoEldaVik> Dictionaries
+        public List<DictionaryInfoPCLocationVip> Dictionaries
         {
             get
             {
@@ -56,7 +56,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public PriceInfoEldaVik Pricing
+        public PriceInfoPCLocationVip Pricing
         {
             get
             {
@@ -93,7 +93,7 @@ namespace GarteNor.ViewModel
         public void ReloadData(BindingSource bs)
         {
             bs.Clear();
-            foreach (PriceInfoEldaVik priced in location.PriceList)
+            foreach (PriceInfoPCLocationVip priced in location.PriceList)
             {
                 bs.Add(priced);
             }
@@ -104,7 +104,7 @@ namespace GarteNor.ViewModel
             bs.Clear();
             SortData(bs);
 
-            foreach (DictionaryInfoEldaVik dictionary in this.dictionaries)
+            foreach (DictionaryInfoPCLocationVip dictionary in this.dictionaries)
             {
                 // Dictionary 1 entries except item 79 are shown.
                 if (dictionary.DictionaryId == 1 && dictionary.LocalizedItemId != 79L) bs.Add(dictionary);
@@ -116,14 +116,14 @@ namespace GarteNor.ViewModel
             bs.Clear();
             SortData(bs);
 
-            foreach (DictionaryInfoEldaVik dictionary in this.dictionaries)
+            foreach (DictionaryInfoPCLocationVip dictionary in this.dictionaries)
             {
                 // Dictionary 2 entries except item 80 are shown.
                 if (dictionary.DictionaryId == 2 && dictionary.LocalizedItemId != 80L) bs.Add(dictionary);
             }
         }
 
-        public List<DictionaryInfoEldaVik> GetAllDictionaries()
+        public List<DictionaryInfoPCLocationVip> GetAllDictionaries()
         {
             return dictionaries;
         }
@@ -135,7 +135,7 @@ namespace GarteNor.ViewModel
         public void SortData(BindingSource bs)
         {
             bs.Clear();
-            List<DictionaryInfoEldaVik> sortedList = null;
+            List<DictionaryInfoPCLocationVip> sortedList = null;
 
             sortedList = GetAllDictionaries().OrderBy(x => x.GetType().GetProperty("Name").GetValue(x, null)).ToList();
 
@@ -189,14 +189,14 @@ namespace GarteNor.ViewModel
             {
                 isKeyChain = isKey;
                 if (!isKeyChain)
-                    EldaVikNFCReader.NFCReader.WaitSticker();
+                    PCLocationVipNFCReader.NFCReader.WaitSticker();
                 else
-                    EldaVikNFCReader.NFCReader.WaitKeyChain();
+                    PCLocationVipNFCReader.NFCReader.WaitKeyChain();
                 return 0L;
             }
             else if (corobic == 2)
             {
-                EldaVikNFCReader.NFCReader.EndSticker();
+                PCLocationVipNFCReader.NFCReader.EndSticker();
                 return 0L;
             }
 
@@ -304,12 +304,12 @@ namespace GarteNor.ViewModel
 
             if (isKeyChain)
             {
-                result = EldaVikNFCReader.NFCReader.ReadKeyChain(id);
+                result = PCLocationVipNFCReader.NFCReader.ReadKeyChain(id);
 
             }
             else
             {
-                result = EldaVikNFCReader.NFCReader.ReadSticker();
+                result = PCLocationVipNFCReader.NFCReader.ReadSticker();
             }
 
 
@@ -350,17 +350,17 @@ namespace GarteNor.ViewModel
         private long WriteStiker()
         {
 
-            Enums.NFCOperationStatus result = EldaVikNFCReader.NFCWriter.WriteStiker(this.tenant, isKeyChain);
+            Enums.NFCOperationStatus result = PCLocationVipNFCReader.NFCWriter.WriteStiker(this.tenant, isKeyChain);
 
-            // Maps writer status to this class's codes: -10 no memory, -5 core error, 2 failed, 1
-            // otherwise.
+            // Maps writer status to this class's codes: -10 other error, -5 sticker info not
+            // generated, 2 no readers found, 1 otherwise.
             switch (result)
             {
-                case Enums.NFCOperationStatus.ERR_NO_RAM:
+                case Enums.NFCOperationStatus.OtherError:
                     return -10L;
-                case Enums.NFCOperationStatus.ERR_CORE:
+                case Enums.NFCOperationStatus.CouldNotGenerateStickerInfo:
                     return -5L;
-                case Enums.NFCOperationStatus.FAILED:
+                case Enums.NFCOperationStatus.NoReadersFound:
                     return 2L;
                 default:
                     break;
@@ -370,13 +370,13 @@ namespace GarteNor.ViewModel
 
         public void WriteTempNo()
         {
-            EldaVikNFCReader.NFCWriter.WriteTemporaryNo();
+            PCLocationVipNFCReader.NFCWriter.WriteTemporaryNo();
         }
 
 
         public void ReadData()
         {
-            EldaVikNFCReader.NFCReader.ReadInitial(isKeyChain);
+            PCLocationVipNFCReader.NFCReader.ReadInitial(isKeyChain);
         }
 
 

@@ -1,8 +1,8 @@
 using Common.Model;
 using Common.Model.RequestModel;
 using Common.Model.ResponseModel;
-using EldaVikExportTool;
-using EldaVikWSClient;
+using PCLocationVipExportTool;
+using PCLocationVipWSClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,8 +16,8 @@ namespace GarteNor.ViewModel
 
         private string locationName;
         private List<TenantModel> tenants = new List<TenantModel>();
-        private List<LocationInfoEldaVik> locations;
-        private List<DictionaryInfoEldaVik> dictionaries;
+        private List<LocationInfoPCLocationVip> locations;
+        private List<DictionaryInfoPCLocationVip> dictionaries;
 
         public string LocationName
         {
@@ -32,7 +32,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public List<LocationInfoEldaVik> Locations
+        public List<LocationInfoPCLocationVip> Locations
         {
             get
             {
@@ -45,7 +45,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public List<DictionaryInfoEldaVik> Dictionaries
+        public List<DictionaryInfoPCLocationVip> Dictionaries
         {
             get
             {
@@ -112,7 +112,7 @@ namespace GarteNor.ViewModel
                     {
                         // Only the first VIP of each tenant supplies name and phone; tenants
                         // without a VIP get nulls.
-                        VipInfoEldaVik vipInfo = item.VipList.FirstOrDefault();
+                        VipInfoPCLocationVip vipInfo = item.VipList.FirstOrDefault();
                         if (vipInfo == null)
                         {
                             this.tenants.Add(new TenantModel(item, null, null, null));
@@ -135,7 +135,7 @@ namespace GarteNor.ViewModel
             return tenantCounts;
         }
 
-        public void ReloadLocations(BindingSource bs, BindingSource bs2, List<LocationInfoEldaVik> locations, List<DictionaryInfoEldaVik> dictionaries, string IsRememberMeLocation)
+        public void ReloadLocations(BindingSource bs, BindingSource bs2, List<LocationInfoPCLocationVip> locations, List<DictionaryInfoPCLocationVip> dictionaries, string IsRememberMeLocation)
         {
             bs.Clear();
 
@@ -146,7 +146,7 @@ namespace GarteNor.ViewModel
 
             this.locations = locations;
 
-            foreach (LocationInfoEldaVik location in locations)
+            foreach (LocationInfoPCLocationVip location in locations)
             {
                 bs.Add(location);
             }
@@ -158,20 +158,20 @@ namespace GarteNor.ViewModel
 
             this.dictionaries = dictionaries;
 
-            foreach (DictionaryInfoEldaVik dictionary in dictionaries)
+            foreach (DictionaryInfoPCLocationVip dictionary in dictionaries)
             {
                 bs2.Add(dictionary);
             }
 
             // The placeholder is added after the real locations, so its index equals
             // locations.Count and GetSelectedLocation falls back to the first location for it.
-            LocationInfoEldaVik defaultLocation = new LocationInfoEldaVik { Name = " — Select — " };
+            LocationInfoPCLocationVip defaultLocation = new LocationInfoPCLocationVip { Name = " — Select — " };
             bs.Add(defaultLocation);
 
             // Without a remembered location the last real location's name is used, or an empty
             // string when there are none.
             if (String.IsNullOrEmpty(IsRememberMeLocation))
-                this.locationName = locations.Count > 0 ? locations.ElementAt<LocationInfoEldaVik>(locations.Count - 1).Name : "";
+                this.locationName = locations.Count > 0 ? locations.ElementAt<LocationInfoPCLocationVip>(locations.Count - 1).Name : "";
             else
                 this.locationName = IsRememberMeLocation;
         }
@@ -186,11 +186,11 @@ namespace GarteNor.ViewModel
         /// Any out-of-range index, including -1, returns the first location, or null when the list
         /// is empty.
         /// </summary>
-        public LocationInfoEldaVik GetSelectedLocation(int index)
+        public LocationInfoPCLocationVip GetSelectedLocation(int index)
         {
             if (index > -1 && index < locations.Count)
             {
-                return locations.ElementAt<LocationInfoEldaVik>(index);
+                return locations.ElementAt<LocationInfoPCLocationVip>(index);
             }
             else
             {
@@ -198,7 +198,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public List<DictionaryInfoEldaVik> GetDictionary()
+        public List<DictionaryInfoPCLocationVip> GetDictionary()
         {
             return this.dictionaries;
         }

@@ -26,7 +26,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 
 			//HeightとWidthは実際の5倍の値にしておく(4000dpiなので)
 			const int MAX_WIDTH = 3060;
-			// Example: with the company name header, the first row sits at 130 and the next starts
+			// Example: with the location header, the first row sits at 130 and the next starts
 			// at 130 + 180 + 300 = 610.
 			const int BASE_HEIGHT = 130;
 			const int WIDTH = 1140;
@@ -41,11 +41,11 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			//項目の開始位置を指定していく。
 			int TOP = BASE_HEIGHT;
 
-			//上ラベル
-			int top1Index = fieldList.FindIndex(o => o.Field == PrinterField.CompanyName);
-			// An uploaded logo takes the header slot and the company name is not shown at the top,
-			// but still appears lower down on the right.
-			int uploadIndex = fieldList.FindIndex(o => o.Field == PrinterField.Upload);
+			//上ラベル (Location)
+			int top1Index = fieldList.FindIndex(o => o.Field == PrinterField.Location);
+			// A logo takes the header slot and the location is not shown at the top, but still
+			// appears lower down on the right.
+			int uploadIndex = fieldList.FindIndex(o => o.Field == PrinterField.Logo);
 			if (uploadIndex >= 0)
 			{
                 // The bundled template logo is written to a fixed temp file name each time,
@@ -88,8 +88,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
                 //奇数の場合の移動のために少し足しておく
                 TOP = TOP + HEIGHT + 300;
             }
-            //上ラベル2
-            int top2Index = fieldList.FindIndex(o => o.Field == PrinterField.CompanyCountryLocationName);
+            //上ラベル2 (Full name)
+            int top2Index = fieldList.FindIndex(o => o.Field == PrinterField.FullName);
 			// Values of 14 characters or fewer take one normal row; longer ones are split on
 			// single spaces into smaller rows.
 			if (top2Index >= 0)
@@ -258,8 +258,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + 75;
 			}
 
-			//Account Id
-			int accountIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.AccountId);
+			//Sticker number
+			int accountIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.StickerString);
 			if (accountIdIndex >= 0)
 			{
 				sb.AppendFormat(
@@ -277,8 +277,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + HEIGHT;
 			}
 
-			//User Code
-			int userCodeIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserCode);
+			//Unit number
+			int userCodeIndex = fieldList.FindIndex(o => o.Field == PrinterField.UnitNumber);
 			if (userCodeIndex >= 0)
 			{
 				sb.AppendFormat(
@@ -296,11 +296,11 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + HEIGHT;
 			}
 
-			//user name (first name)
-			int firstNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserNameFirstName);
+			//Make
+			int firstNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.Make);
 			if (firstNameIndex >= 0)
 			{
-				// First and last name share one row, each half the width less 10, with a 20-unit
+				// Make and model share one row, each half the width less 10, with a 20-unit
 				// gap between them.
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObject, 
@@ -311,15 +311,15 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH / 2 - 10,      //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[firstNameIndex].Value //first name値
+					fieldList[firstNameIndex].Value //Make値
 					);
 
 				NAME_ELEMENT_NUMBER++;
 				elementCount++;
 			}
 
-			//user name (last name)
-			int lastNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserNameLastName);
+			//Model
+			int lastNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.Model);
 			if (lastNameIndex >= 0)
 			{
 				sb.AppendFormat(
@@ -331,7 +331,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH / 2 - 10,      //Label.XWidth
 					HEIGHT,              //Height
-					fieldList[lastNameIndex].Value //last name値
+					fieldList[lastNameIndex].Value //Model値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -356,8 +356,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				elementCount = 0;
 			}
 
-			//Furigana
-			int furiganaIndex = fieldList.FindIndex(o => o.Field == PrinterField.Furigana);
+			//Custom field
+			int furiganaIndex = fieldList.FindIndex(o => o.Field == PrinterField.Custom);
 			if (furiganaIndex >= 0)
 			{
 				//文字数が14を超えて長い場合は要素を分解してスペースで並び替える
@@ -507,8 +507,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				}
 			}
 
-			//company employee id
-			int employeeIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.CompanyEmployeeId);
+			//Plate
+			int employeeIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.Plate);
 			if (employeeIdIndex >= 0)
 			{
 				sb.AppendFormat(
@@ -519,7 +519,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH,               //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[employeeIdIndex].Value //Employee値
+					fieldList[employeeIdIndex].Value //Plate値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -527,8 +527,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + HEIGHT;
 			}
 
-			//Department
-			int departmentIndex = fieldList.FindIndex(o => o.Field == PrinterField.DepartmentName);
+			//Color
+			int departmentIndex = fieldList.FindIndex(o => o.Field == PrinterField.Color);
 			if (departmentIndex >= 0)
 			{
 				sb.AppendFormat(
@@ -539,7 +539,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH,               //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[departmentIndex].Value //Department値
+					fieldList[departmentIndex].Value //Color値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -547,8 +547,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + HEIGHT;
 			}
 
-			//Job Title
-			int jobTitleIndex = fieldList.FindIndex(o => o.Field == PrinterField.JobTitle);
+			//vTicket
+			int jobTitleIndex = fieldList.FindIndex(o => o.Field == PrinterField.VTicket);
 			if (jobTitleIndex >= 0)
 			{
 				sb.AppendFormat(
@@ -559,7 +559,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH,               //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[jobTitleIndex].Value //Job Title値
+					fieldList[jobTitleIndex].Value //vTicket値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -567,10 +567,10 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + HEIGHT;
 			}
 
-			//Company Name (right)
+			//Location (right)
 			if (top1Index >= 0)
 			{
-				// The company name is placed on the right half at the bottom of the ID block,
+				// The location is placed on the right half at the bottom of the ID block,
 				// while X starts at the midpoint plus 10.
 				sb.AppendFormat(
 					XmlTemplate.LabelRightXmlObject,
@@ -580,7 +580,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH / 2 - 10,      //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[top1Index].Value //Company Name値
+					fieldList[top1Index].Value //Location値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -598,16 +598,16 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					WIDTH
 				);
 				elementCount = 0;
-				// Only 15 is added here because the note below is positioned absolutely, not from
+				// Only 15 is added here because the suite number below is positioned absolutely, not from
 				// TOP.
 				TOP = TOP + 15;
 			}
 
-			//Note
-			int noteIndex = fieldList.FindIndex(o => o.Field == PrinterField.Note);
+			//Suite number
+			int noteIndex = fieldList.FindIndex(o => o.Field == PrinterField.SuiteNumber);
 			if (noteIndex >= 0)
 			{
-				// The note is pinned near the bottom: 3060 − (180 + 440) = 2440, whatever the
+				// The suite number is pinned near the bottom: 3060 − (180 + 440) = 2440, whatever the
 				// fields above used.
 				int noteHeight = MAX_WIDTH - (HEIGHT + 440);
 				sb.AppendFormat(
@@ -623,7 +623,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 
 				NAME_ELEMENT_NUMBER++;
 				elementCount++;
-				// TOP is not read again after the note, so this advance has no effect on the
+				// TOP is not read again after the suite number, so this advance has no effect on the
 				// output.
 				TOP = TOP + noteHeight;
 			}
@@ -660,11 +660,11 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			//LEFTは動的に変わる可能性があるので、MARGIN_WIDTHで固定ではなく、変数化しておく
 
 			#region Header
-			int twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.UserNameFirstName);
+			int twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.Make);
 			//ラベル
 			if (twoElementIndex >= 0)
 			{
-				// The first name is the large header line; TOP then advances 200 + 220 = 420.
+				// The make is the large header line; TOP then advances 200 + 220 = 420.
 				sb.AppendFormat(
 					XmlTemplate.HeaderLabelXmlObject,
 					NAME_ELEMENT_NUMBER,
@@ -681,9 +681,9 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 			#endregion
 
-			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.AccountId);
-			int twoElementIndex2 = fieldList.FindIndex(o => o.Field == PrinterField.UserNameLastName);
-			// Account ID and last name share one row as "id / last"; either alone takes the row by
+			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.StickerString);
+			int twoElementIndex2 = fieldList.FindIndex(o => o.Field == PrinterField.Model);
+			// Sticker number and model share one row as "sticker / model"; either alone takes the row by
 			// itself.
 			if (twoElementIndex >= 0 && twoElementIndex2 >= 0)
 			{
@@ -736,12 +736,11 @@ namespace PCLocationVipDymoLabelWriter.Templates
 
 			//22か所まで出力できる
 			//しかし、ミリ表記では足りない可能性があるので、6cmで出力している
-			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.CompanyCountryLocationName);
-			int twoElementIndex3 = fieldList.FindIndex(o => o.Field == PrinterField.UserNameMiddleName);
-			int twoElementIndex4 = fieldList.FindIndex(o => o.Field == PrinterField.KeyChainLastName);
-			// Middle name is read only in this branch and indexed without a check, so it must be
-			// in the list and non-empty whenever location and key-chain last name are both
-			// present.
+			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.FullName);
+			int twoElementIndex3 = fieldList.FindIndex(o => o.Field == PrinterField.Name);
+			int twoElementIndex4 = fieldList.FindIndex(o => o.Field == PrinterField.Spot);
+			// Name is read only in this branch and indexed without a check, so it must be in the
+			// list and non-empty whenever full name and spot are both present.
 			if (twoElementIndex >= 0 && twoElementIndex4 >= 0)
 			{
 				//6cmで足りるはずなので、要素が15より長いかモニタリングしておく
@@ -804,7 +803,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 			else if (twoElementIndex < 0 && twoElementIndex4 >= 0)
 			{
-				// Without a location only the key-chain last name is printed, in parentheses with
+				// Without a full name only the spot is printed, in parentheses with
 				// a leading space.
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObjectKeyChain,
@@ -821,7 +820,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				TOP = TOP + HEIGHT;
 			}
 
-			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.KeyChainEmployeeId);
+			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.ValidTo);
 			if (twoElementIndex >= 0)
 			{
 				sb.AppendFormat(

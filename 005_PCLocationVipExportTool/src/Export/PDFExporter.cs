@@ -24,28 +24,28 @@ namespace PCLocationVipExportTool.Export
             int RowNum = 3;
 
             FileStream fs = new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.None);
-            Document document = new Document(PageSize.LETTER, 5f, 0f, 10f, 10f);
+            Document document = new Document(PageSize.Letter, 5f, 0f, 10f, 10f);
             PdfWriter.GetInstance(document, fs);
             document.Open();
             // Ten rows fit each Letter page: (792 - 40) / 10 = 75.2 points per row.
-            float rowHeight = (PageSize.LETTER.Height - 40f) / 10;
+            float rowHeight = (PageSize.Letter.Height - 40f) / 10;
 
             PdfPTable tbl = new PdfPTable(RowNum);
-            tbl.TotalWidth = PageSize.LETTER.Width;
+            tbl.TotalWidth = PageSize.Letter.Width;
             tbl.DefaultCell.Border = Rectangle.NO_BORDER;
             tbl.WidthPercentage = 100f;
 
             foreach (TenantModel tenant in result)
             {
-                Chunk p1 = new Chunk(tenant.Plate, new Font(Font.FontFamily.HELVETICA, 14, Font.BOLD));
+                Chunk p1 = new Chunk(tenant.Plate, new Font(Font.HELVETICA, 14, Font.BOLD));
                 // Missing make, color or name prints as "--" so every label keeps the same line
                 // layout.
                 Chunk p2 = new Chunk(string.Format("\n\n{0} \\ {1}\n{2} ({3})\n", 
                     string.IsNullOrEmpty(tenant.Make) ? "--" : tenant.Make,
                     string.IsNullOrEmpty(tenant.Color) ? "--" : tenant.Color,
                     string.IsNullOrEmpty(tenant.Name) ? "--" : tenant.Name,
-                    tenant.StickerString), new Font(Font.FontFamily.HELVETICA, 10));
-                Chunk p3 = new Chunk(tenant.SuiteNumber, new Font(Font.FontFamily.HELVETICA, 10));
+                    tenant.StickerString), new Font(Font.HELVETICA, 10));
+                Chunk p3 = new Chunk(tenant.SuiteNumber, new Font(Font.HELVETICA, 10));
                 Phrase myPhrase = new Phrase();
                 myPhrase.Add(p1); myPhrase.Add(p2); myPhrase.Add(p3);
                 PdfPCell cell = new PdfPCell(myPhrase);

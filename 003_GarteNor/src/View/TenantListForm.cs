@@ -1472,7 +1472,7 @@ namespace GarteNor.View
             }
         }
 
-        private static string RememberMe
+        internal static string RememberMe
         {
             get
             {

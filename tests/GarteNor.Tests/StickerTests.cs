@@ -1,0 +1,84 @@
+using Common.Model;
+using GarteNor.ViewModel;
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace GarteNor.Tests
+{
+    public class StickerTests : WebServiceTest
+    {
+        private readonly string chip = Path.Combine(Path.GetTempPath(), "chip-" + Guid.NewGuid().ToString("N"));
+
+        public StickerTests()
+        {
+            Environment.SetEnvironmentVariable("NFC_CHIP", chip);
+        }
+
+        private ProgramStickerViewModel Programmer(TenantModel tenant)
+        {
+            return new ProgramStickerViewModel { Tenant = tenant };
+        }
+
+        [Fact]
+        public void BlankChipIsWrittenAndSavedOnTheService()
+        {
+            File.WriteAllText(chip, "555000111\n");
+            Assert.Equal(1L, Programmer(Tenant(1003)).ProgramSticker(false, false, 0));
+
+            Assert.Equal(555000111L, Tenant(1003).Sticker);
+            Assert.Equal(new[] { "555000111", "1003", "JKL456", "sticker" }, File.ReadAllLines(chip));
+        }
+
+        [Fact]
+        public void ProgrammedChipIsRefusedThenOverwrittenOnTheConfirmingRead()
+        {
+            File.WriteAllText(chip, "555000222\n1001\nABC123\nsticker\n");
+            var psvm = Programmer(Tenant(1004));
+            Assert.Equal(-555000222L, psvm.ProgramSticker(false, false, 0));
+            Assert.Null(Tenant(1004).Sticker);
+
+            Assert.Equal(1L, psvm.ProgramSticker(true, false, 0));
+            Assert.Equal(555000222L, Tenant(1004).Sticker);
+            Assert.Equal("1004", File.ReadAllLines(chip)[1]);
+        }
+
+        [Fact]
+        public void MissingReaderChipAndBadNumberAreReported()
+        {
+            var psvm = Programmer(Tenant(1003));
+            Assert.Equal(-3L, psvm.ProgramSticker(false, false, 0));
+            File.WriteAllText(chip, "abc\n");
+            Assert.Equal(-4L, psvm.ProgramSticker(false, false, 0));
+            Environment.SetEnvironmentVariable("NFC_CHIP", null);
+            Assert.Equal(2L, psvm.ProgramSticker(false, false, 0));
+            Assert.Null(Tenant(1003).Sticker);
+        }
+
+        [Fact]
+        public void StickerHeldByAnotherTenantIsRefusedByTheService()
+        {
+            File.WriteAllText(chip, "100200301\n");
+            var psvm = Programmer(Tenant(1003));
+            Assert.Equal(2050L, psvm.ProgramSticker(false, false, 0));
+            Assert.Null(psvm.Tenant.CandidateSticker);
+        }
+    }
+
+    public class KeyChainTests
+    {
+        [Fact]
+        public void KeyChainIsWrittenWithoutTheService()
+        {
+            string chip = Path.Combine(Path.GetTempPath(), "chip-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(chip, "777000333\n");
+            Environment.SetEnvironmentVariable("NFC_CHIP", chip);
+            var tenant = new TenantModel { Id = 1002, Plate = "XYZ789", Sticker = 100200302 };
+
+            Assert.Equal(1L, new ProgramStickerViewModel { Tenant = tenant }.ProgramSticker(false, true, 0));
+            Assert.Equal(100200302L, tenant.Sticker);
+            Assert.Equal("key chain", File.ReadAllLines(chip).Last());
+        }
+    }
+}

@@ -15,7 +15,7 @@ namespace GarteNor.View
     public class ImportTenantsForm : BaseForm
     {
         private ImportTenantsViewModel itvm = new ImportTenantsViewModel();
-        private BindingSource bsLines = new BindingSource();
+        private BindingSource bsLines = new BindingSource { DataSource = typeof(ParseLineItem) };
 
         public Label lFileName;
         public DataGridView gvLines;
@@ -64,7 +64,8 @@ namespace GarteNor.View
                 ShowAlert("The tenants could not be imported: the server did not answer.", Enums.AlertDialogMode.SingleButton);
                 return;
             }
-            var resultViewModel = new ImportTenantsResultViewModel(result);
+            // The lines that did not parse are shown beside the server's answer for the others.
+            var resultViewModel = new ImportTenantsResultViewModel(result.Concat(itvm.VipList.Where(v => v.ImportStatus != 0)).OrderBy(v => v.Line).ToList());
             new ImportTenantsResultForm(resultViewModel).ShowDialog();
             if (resultViewModel.ImportedTenants > 0)
             {
@@ -79,7 +80,7 @@ namespace GarteNor.View
     /// </summary>
     public class ImportTenantsResultForm : BaseForm
     {
-        private BindingSource bsNotImported = new BindingSource();
+        private BindingSource bsNotImported = new BindingSource { DataSource = typeof(NotImportedTenant) };
 
         public ImportTenantsResultForm(ImportTenantsResultViewModel itrvm)
         {

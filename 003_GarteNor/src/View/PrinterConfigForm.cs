@@ -39,7 +39,7 @@ namespace GarteNor.View
         {
             InitializeComponent();
             // Must be set before GetConfiguration so that a newly created default entry carries
-            // this location's name in LocationText.
+            // this location's name in LocationName.
             _locationInfo = locationInfo;
             _locationId = locationInfo.Id.ToString();
 
@@ -158,7 +158,7 @@ namespace GarteNor.View
             if (el.GetElementsByTagName(PrinterField.LocationName.ToString()).Count > 0)
             {
                 var nod = el.GetElementsByTagName(PrinterField.LocationName.ToString())[0].OuterXml;
-                // Skips the 20 characters of `<LocationText name="` and then drops the trailing `"
+                // Skips the 20 characters of `<LocationName name="` and then drops the trailing `"
                 // />`. This works only because XmlDocument writes the attribute back as name="…"
                 // without spaces, whatever spacing SaveConfiguration spliced in.
                 string strTemp = nod.Substring(20);
@@ -201,7 +201,7 @@ namespace GarteNor.View
             if (el.GetElementsByTagName(PrinterField.LogoPath.ToString()).Count > 0)
             {
                 var nodes = el.GetElementsByTagName(PrinterField.LogoPath.ToString());
-                // Same offset scheme as LocationText: 16 is the length of `<LogoPath name="`, and
+                // Same offset scheme as LocationName: 16 is the length of `<LogoPath name="`, and
                 // the last 4 characters removed are `" />`.
                 strPath = nodes[0].OuterXml.Substring(16);
                 strPath = XmlConvert.DecodeName(strPath.Substring(0, strPath.Length - 4));
@@ -294,7 +294,7 @@ namespace GarteNor.View
             }
             element1.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
             // Adds the name attribute by cutting the closing "/>" off the child just appended and
-            // re-parsing the whole inner XML. LocationText must therefore be the last child at
+            // re-parsing the whole inner XML. LocationName must therefore be the last child at
             // this point. EncodeName escapes spaces, quotes and other characters not allowed in an
             // XML name, which keeps the spliced markup well formed. LoadConfiguration reverses it
             // with DecodeName.
@@ -345,7 +345,7 @@ namespace GarteNor.View
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.LogoPath.ToString());
                 element1.AppendChild(node);
-                // Same splice as for LocationText. It must follow the AppendChild directly so that
+                // Same splice as for LocationName. It must follow the AppendChild directly so that
                 // LogoPath is the last child.
                 element1.InnerXml = element1.InnerXml.Substring(0, element1.InnerXml.Length - 2) +
                                      "name = \"" + XmlConvert.EncodeName(strPath) + "\" />";
@@ -419,7 +419,7 @@ namespace GarteNor.View
         }
 
         /// <summary>
-        /// Default entry: Name, VehicleTicket, Location, LocationText with the location name, VIP,
+        /// Default entry: Name, VTicket, Location, LocationName with the location name, VIP,
         /// and Spot only when dedicated spots are enabled. It reads _locationId, so that must be
         /// set first.
         /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -53,13 +52,7 @@ namespace GarteNor.NFCWriter
             tbBatchInfo.Text = string.Format("Batch programming: row {0}", tenants.Keys.First() + 1);
             lTenant.Text = string.Format("{0}\n{1} {2}, {3}\nPlate: {4}    Suite: {5}\nSticker: {6}",
                 t.Name, t.Make, t.Model, t.Color, t.Plate, t.SuiteNumber, t.StickerString);
-            var price = location.PriceList?.FirstOrDefault(p => p.Id == t.PricingId);
-            if (price != null)
-                cbPricing.SelectedItem = price;
-            tbParkingRate.Text = (t.ParkingRateDec ?? 0).ToString("0.00", CultureInfo.InvariantCulture);
-            dtpValidTo.Checked = t.ValidTo.HasValue;
-            if (t.ValidTo.HasValue)
-                dtpValidTo.Value = t.ValidTo.Value;
+            FormLayout.ShowRate(t, location, cbPricing, tbParkingRate, dtpValidTo);
             tbVTicket.Text = t.VTicket;
             tbCustom.Text = t.CustomField;
             tbDedicatedSpot.Text = t.DedicatedSpot;
@@ -115,12 +108,7 @@ namespace GarteNor.NFCWriter
             TenantModel t = psvm.Tenant;
             if (string.IsNullOrEmpty(tbCustom.Text))
                 tbCustom.Text = CustomTMP;
-            var price = cbPricing.SelectedItem as PriceInfoPCLocationVip;
-            t.PricingId = price?.Id;
-            decimal rate;
-            if (decimal.TryParse(tbParkingRate.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out rate))
-                t.ParkingRateDec = rate;
-            t.ValidTo = dtpValidTo.Checked ? dtpValidTo.Value.Date : (DateTime?)null;
+            FormLayout.ApplyRate(t, cbPricing, tbParkingRate, dtpValidTo);
             t.VTicket = tbVTicket.Text;
             t.CustomField = tbCustom.Text;
             t.DedicatedSpot = tbDedicatedSpot.Text;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Common.Enums;
@@ -58,13 +57,7 @@ namespace GarteNor.View
             tbModel.Text = t.Model;
             Select(cbMake, bsMake, t.MakeLocalizedDictItemId);
             Select(cbColor, bsColor, t.ColorLocalizedDictItemId);
-            var price = location.PriceList?.FirstOrDefault(p => p.Id == t.PricingId);
-            if (price != null)
-                cbPricing.SelectedItem = price;
-            tbParkingRate.Text = (t.ParkingRateDec ?? 0).ToString("0.00", CultureInfo.InvariantCulture);
-            dtpValidTo.Checked = t.ValidTo.HasValue;
-            if (t.ValidTo.HasValue)
-                dtpValidTo.Value = t.ValidTo.Value;
+            FormLayout.ShowRate(t, location, cbPricing, tbParkingRate, dtpValidTo);
             tbCustom.Text = t.CustomField;
             tbDedicatedSpot.Text = t.DedicatedSpot;
             tbTransponder.Text = t.TransponderNo;
@@ -133,11 +126,7 @@ namespace GarteNor.View
             var color = cbColor.SelectedItem as DictionaryInfoPCLocationVip;
             t.MakeLocalizedDictItemId = make?.LocalizedItemId;
             t.ColorLocalizedDictItemId = color?.LocalizedItemId;
-            t.PricingId = (cbPricing.SelectedItem as PriceInfoPCLocationVip)?.Id;
-            decimal rate;
-            if (decimal.TryParse(tbParkingRate.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out rate))
-                t.ParkingRateDec = rate;
-            t.ValidTo = dtpValidTo.Checked ? dtpValidTo.Value.Date : (DateTime?)null;
+            FormLayout.ApplyRate(t, cbPricing, tbParkingRate, dtpValidTo);
             t.CustomField = tbCustom.Text;
             t.DedicatedSpot = tbDedicatedSpot.Text;
             t.TransponderNo = tbTransponder.Text;

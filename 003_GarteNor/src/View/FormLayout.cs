@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
+using Common.Model;
 
 namespace GarteNor.View
 {
@@ -55,6 +58,27 @@ namespace GarteNor.View
             form.MaximizeBox = false;
             form.MinimizeBox = false;
             form.Icon = Properties.Resources.AppIcon;
+        }
+        /// <summary>Shows the tenant's pricing, parking rate and valid-to date.</summary>
+        public static void ShowRate(TenantModel t, LocationInfoPCLocationVip location, ComboBox pricing, TextBox rate, DateTimePicker validTo)
+        {
+            var price = location.PriceList?.FirstOrDefault(p => p.Id == t.PricingId);
+            if (price != null)
+                pricing.SelectedItem = price;
+            rate.Text = (t.ParkingRateDec ?? 0).ToString("0.00", CultureInfo.InvariantCulture);
+            validTo.Checked = t.ValidTo.HasValue;
+            if (t.ValidTo.HasValue)
+                validTo.Value = t.ValidTo.Value;
+        }
+
+        /// <summary>Sets the tenant's pricing, parking rate (when it is a number) and valid-to date.</summary>
+        public static void ApplyRate(TenantModel t, ComboBox pricing, TextBox rate, DateTimePicker validTo)
+        {
+            t.PricingId = (pricing.SelectedItem as PriceInfoPCLocationVip)?.Id;
+            decimal value;
+            if (decimal.TryParse(rate.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out value))
+                t.ParkingRateDec = value;
+            t.ValidTo = validTo.Checked ? validTo.Value.Date : (DateTime?)null;
         }
     }
 }

@@ -117,7 +117,10 @@ namespace GarteNor.View
                     return false;
                 }
                 if (_lvm.LoginResult.SuccessBool)
-                    return Remember();
+                {
+                    Remember();
+                    return true;
+                }
                 IsSuperAdmin = true;
                 ShowGUID();
                 if (string.IsNullOrEmpty(txtGUID.Text))
@@ -132,7 +135,8 @@ namespace GarteNor.View
                 return false;
             }
             _locationGUI = txtGUID.Text;
-            return Remember();
+            Remember();
+            return true;
         }
 
         private void ReadRemembered()
@@ -159,7 +163,7 @@ namespace GarteNor.View
             }
         }
 
-        private bool Remember()
+        private void Remember()
         {
             if (cbRemember.Checked)
             {
@@ -172,7 +176,6 @@ namespace GarteNor.View
                         bw.Write(Encode(txtGUID.Text));
                 }
             }
-            return true;
         }
 
         private static string Encode(string text)

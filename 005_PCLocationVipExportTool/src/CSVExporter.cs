@@ -23,62 +23,65 @@ namespace PCLocationVipExportTool
             saveFileDialog.FileName = $"Tenants_{locationName}_{DateTime.Now:yyyyMMddhhmmss}.csv";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter file = new StreamWriter($"{saveFileDialog.FileName}.csv");
-                T t1 = list[0];
-
-                string stLine = Environment.NewLine;
-                // Column order comes from the runtime type of the first element. Every row then
-                // reads the same property names from its own element, so all elements must expose
-                // those properties.
-                PropertyInfo[] arProps = (Activator.CreateInstance(t1.GetType())).GetType().GetProperties();
-                foreach (PropertyInfo prop in arProps)
+                // The chosen name gets .csv only when it does not end in it already.
+                using (StreamWriter file = new StreamWriter(saveFileDialog.FileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : $"{saveFileDialog.FileName}.csv"))
                 {
-                    // Every header name, including the last, is followed by a comma. Data rows
-                    // follow the same pattern so the columns stay aligned.
-                    file.Write(prop.Name.ToUpper() + ",");
-                }
+                    T t1 = list[0];
 
-                file.Write(stLine);
-
-                foreach (T tenant in list)
-                {
+                    string stLine = Environment.NewLine;
+                    // Column order comes from the runtime type of the first element. Every row then
+                    // reads the same property names from its own element, so all elements must expose
+                    // those properties.
+                    PropertyInfo[] arProps = (Activator.CreateInstance(t1.GetType())).GetType().GetProperties();
                     foreach (PropertyInfo prop in arProps)
                     {
-                        string text = "";
-                        if (tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null) != null)
-                        {
-                            // Lists of VipInfoPCLocationVip go into one field, such as
-                            // [\"A;B;C;D\";], with commas in each part replaced by spaces.
-                            if (tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null).GetType() == typeof(List<VipInfoPCLocationVip>))
-                            {
-                                text += "[";
-                                foreach (VipInfoPCLocationVip otherVip in (tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null) as List<VipInfoPCLocationVip>))
-                                {
-                                    text += "\"" + otherVip.FirstName.Replace(',', ' ') + ";" + otherVip.LastName.Replace(',', ' ') 
-                                        + ";" + otherVip.Name.Replace(',', ' ') + ";" + otherVip.Phone.Replace(',', ' ') + "\";";
-                                }
-                                text += "],";
-                            }
-                            else
-                            {
-                                // Commas inside values become spaces, so a value never splits into
-                                // extra columns.
-                                text = Convert.ToString(tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null)).Replace(',', ' ') + ",";
-                            }
-                        }
-                        else
-                        {
-                            // A null value still takes up its column as an empty field.
-                            text = ",";
-                        }
-
-                        file.Write(text);
+                        // Every header name, including the last, is followed by a comma. Data rows
+                        // follow the same pattern so the columns stay aligned.
+                        file.Write(prop.Name.ToUpper() + ",");
                     }
 
                     file.Write(stLine);
-                }
 
-                file.Close();
+                    foreach (T tenant in list)
+                    {
+                        foreach (PropertyInfo prop in arProps)
+                        {
+                            string text = "";
+                            if (tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null) != null)
+                            {
+                                // Lists of VipInfoPCLocationVip go into one field, such as
+                                // [\"A;B;C;D\";], with commas in each part replaced by spaces.
+                                if (tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null).GetType() == typeof(List<VipInfoPCLocationVip>))
+                                {
+                                    text += "[";
+                                    foreach (VipInfoPCLocationVip otherVip in (tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null) as List<VipInfoPCLocationVip>))
+                                    {
+                                        text += "\"" + otherVip.FirstName?.Replace(',', ' ') + ";" + otherVip.LastName?.Replace(',', ' ') 
+                                            + ";" + otherVip.Name?.Replace(',', ' ') + ";" + otherVip.Phone?.Replace(',', ' ') + "\";";
+                                    }
+                                    text += "],";
+                                }
+                                else
+                                {
+                                    // Commas inside values become spaces, so a value never splits into
+                                    // extra columns.
+                                    text = Convert.ToString(tenant.GetType().GetProperty(prop.Name).GetValue(tenant, null)).Replace(',', ' ') + ",";
+                                }
+                            }
+                            else
+                            {
+                                // A null value still takes up its column as an empty field.
+                                text = ",";
+                            }
+
+                            file.Write(text);
+                        }
+
+                        file.Write(stLine);
+                    }
+
+                    file.Close();
+                }
                 return true;
             }
             return false;

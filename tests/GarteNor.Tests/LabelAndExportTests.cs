@@ -75,13 +75,16 @@ namespace GarteNor.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "tenants-" + Guid.NewGuid().ToString("N") + ".csv");
             FormDriver.AnswerFileDialog(path);
-            Assert.True(ExporterTool.ExportToCSV(new List<TenantModel> { Tenant("AAA111", "Ann"), Tenant("BBB222", "Ben") }, "Loc"));
+            var noPhone = Tenant("CCC333", "Cy");
+            noPhone.VipList[0].Phone = null;
+            Assert.True(ExporterTool.ExportToCSV(new List<TenantModel> { Tenant("AAA111", "Ann"), Tenant("BBB222", "Ben"), noPhone }, "Loc"));
 
-            string[] lines = File.ReadAllLines(path + ".csv");
-            Assert.Equal(3, lines.Length);
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(4, lines.Length);
             Assert.StartsWith("NAME,SURNAME,FIRSTNAME,PHONE,", lines[0]);
             Assert.Contains(",AAA111,", lines[1]);
             Assert.Contains(",BBB222,", lines[2]);
+            Assert.Contains("[\"Cy;X;Cy;\";]", lines[3]);
         }
 
         [Fact]

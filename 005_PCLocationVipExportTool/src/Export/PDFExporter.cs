@@ -57,8 +57,8 @@ namespace PCLocationVipExportTool.Export
             }
 
             // iText leaves out an incomplete final table row, so blank cells fill it. For example,
-            // 7 labels get 2 blanks.
-            if (result.Count % RowNum < RowNum)
+            // 7 labels get 2 blanks, and a full last row gets none.
+            if (result.Count % RowNum != 0)
             {
                 for(int i = 0; i < RowNum - result.Count % 3; i++)
                 {

@@ -165,14 +165,11 @@ namespace PCLocationVipDymoLabelWriter
         private static Image LoadImage(byte[] array)
         {
             log.Debug(string.Format("Start - {0}", MethodBase.GetCurrentMethod()));
-            // The stream is disposed right after FromStream; GDI+ images generally expect their
-            // source stream to stay open for the image's lifetime.
-            using (MemoryStream stream = new MemoryStream(array))
-            {
-                System.Drawing.Image result = System.Drawing.Image.FromStream(stream);
-                log.Debug(string.Format("End - {0}", MethodBase.GetCurrentMethod()));
-                return result;
-            }
+            // The stream stays open, as GDI+ needs it for the image's lifetime.
+            MemoryStream stream = new MemoryStream(array);
+            System.Drawing.Image result = System.Drawing.Image.FromStream(stream);
+            log.Debug(string.Format("End - {0}", MethodBase.GetCurrentMethod()));
+            return result;
         }
 
         /// <summary>

@@ -51,6 +51,11 @@ namespace GarteNor.Tests
             Assert.Contains(">vStickerString / vModel<", xml);
             Assert.Contains(">vFullName, v (vSpot)<", xml);
             Assert.Contains(">vValidTo<", xml);
+
+            values.Single(v => v.Field == PrinterField.Name).Value = "";
+            Assert.Contains(">vFullName (vSpot)<", PrintAndRead(values, true));
+            values.RemoveAll(v => v.Field == PrinterField.Name);
+            Assert.Contains(">vFullName (vSpot)<", PrintAndRead(values, true));
         }
     }
 

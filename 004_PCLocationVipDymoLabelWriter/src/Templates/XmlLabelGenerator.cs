@@ -52,8 +52,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
                 // overwriting any previous copy, as the fallback image source.
                 var fileName = System.IO.Path.GetTempPath() + "TMP.png";
 
-                var img = Resource.TemplateLogo;
-                img.Save(fileName);
+                using (var img = Resource.TemplateLogo)
+                    img.Save(fileName);
 
                 sb.AppendFormat(
                     XmlTemplate.ImageForDymoConnectSDKXMLObject,
@@ -739,10 +739,10 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.FullName);
 			int twoElementIndex3 = fieldList.FindIndex(o => o.Field == PrinterField.Name);
 			int twoElementIndex4 = fieldList.FindIndex(o => o.Field == PrinterField.Spot);
-			// Name is read only in this branch and indexed without a check, so it must be in the
-			// list and non-empty whenever full name and spot are both present.
+			// The name's initial follows the full name only when a non-empty name is in the list.
 			if (twoElementIndex >= 0 && twoElementIndex4 >= 0)
 			{
+				string initial = twoElementIndex3 >= 0 && fieldList[twoElementIndex3].Value.Length > 0 ? ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) : "";
 				//6cmで足りるはずなので、要素が15より長いかモニタリングしておく
 				if (fieldList[twoElementIndex].Value.Length > 22)
 					sb.AppendFormat(
@@ -754,7 +754,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT - 50,
-					fieldList[twoElementIndex].Value.Substring(0, 22) + ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) + " (" + fieldList[twoElementIndex4].Value + ")"
+					fieldList[twoElementIndex].Value.Substring(0, 22) + initial + " (" + fieldList[twoElementIndex4].Value + ")"
 				);
 
 				else if (fieldList[twoElementIndex].Value.Length > 15)
@@ -767,7 +767,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT - 50,
-					fieldList[twoElementIndex].Value + ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) + " (" + fieldList[twoElementIndex4].Value + ")"
+					fieldList[twoElementIndex].Value + initial + " (" + fieldList[twoElementIndex4].Value + ")"
 				);
 
 				else
@@ -780,7 +780,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					fieldList[twoElementIndex].Value + ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) + " (" + fieldList[twoElementIndex4].Value + ")"
+					fieldList[twoElementIndex].Value + initial + " (" + fieldList[twoElementIndex4].Value + ")"
 				);
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;

@@ -115,6 +115,10 @@ namespace PCLocationVipWSClient
                 log.Error(exp, fun);
                 return default(T);
             }
+            finally
+            {
+                client.Dispose();
+            }
         }
     }
 

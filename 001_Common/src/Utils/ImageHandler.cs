@@ -32,6 +32,10 @@ namespace Common.Utils
                 // get file path to save it.
                 string destPath = $"{GetUserImagesDir()}\\{destinationFileName}";
 
+                // The stored image itself, chosen again, stays as it is.
+                if (string.Equals(Path.GetFullPath(selectedFileName), Path.GetFullPath(destPath), StringComparison.OrdinalIgnoreCase))
+                    return destPath;
+
                 // Remove old image, if exists.
                 RemoveImage(destPath);
 

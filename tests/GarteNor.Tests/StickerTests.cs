@@ -32,15 +32,25 @@ namespace GarteNor.Tests
         }
 
         [Fact]
-        public void ProgrammedChipIsRefusedThenOverwrittenOnTheConfirmingRead()
+        public void ProgrammedChipIsOverwrittenOnlyOnItsOwnConfirmingRead()
         {
             File.WriteAllText(chip, "555000222\n1001\nABC123\nsticker\n");
             var psvm = Programmer(Tenant(1004));
-            Assert.Equal(-555000222L, psvm.ProgramSticker(false, false, 0));
+            Assert.Equal(-555000222L, psvm.ProgramSticker(true, false, 0));
             Assert.Null(Tenant(1004).Sticker);
 
+            string other = "555000333\n1002\nXYZ789\nsticker\n";
+            File.WriteAllText(chip, other);
+            Assert.Equal(-555000333L, psvm.ProgramSticker(true, false, 0));
+            using (File.Open(chip, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal(2L, psvm.ProgramSticker(true, false, 0));
+            Assert.Null(Tenant(1004).Sticker);
+
+            // Mono empties a file whose write it refuses, so the chip is laid on the reader again.
+            File.WriteAllText(chip, other);
+            Assert.Equal(-555000333L, psvm.ProgramSticker(false, false, 0));
             Assert.Equal(1L, psvm.ProgramSticker(true, false, 0));
-            Assert.Equal(555000222L, Tenant(1004).Sticker);
+            Assert.Equal(555000333L, Tenant(1004).Sticker);
             Assert.Equal("1004", File.ReadAllLines(chip)[1]);
         }
 

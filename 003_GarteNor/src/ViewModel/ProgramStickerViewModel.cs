@@ -155,6 +155,7 @@ namespace GarteNor.ViewModel
             {
                 isKeyChain = isKey;
                 long result = 0;
+                long previous = previousResult;
                 try
                 {
                     result = ReadStickerNo();
@@ -162,11 +163,11 @@ namespace GarteNor.ViewModel
                     {
                         return SaveTenant();
                     }
-                    else if (shouldOverwrite && result < -10L && result == previousResult)
+                    else if (shouldOverwrite && result < -10L && result == previous)
                     {
                         this.tenant.CandidateSticker = result * -1;
-                        WriteStiker();
-                        return SaveTenant();
+                        result = WriteStiker();
+                        return result == 1L ? SaveTenant() : result;
                     }
 
                     return result;
@@ -179,8 +180,8 @@ namespace GarteNor.ViewModel
                 }
                 finally
                 {
-                    // Any result of -10 or above clears the remembered code, so a confirming retry
-                    // must follow immediately after the first below -10 read.
+                    // Any result of -10 or above, a finished overwrite included, clears the
+                    // remembered code, so a confirming retry must follow the below -10 read at once.
                     if (result >= -10L)
                         previousResult = 0;
                 }
@@ -313,12 +314,11 @@ namespace GarteNor.ViewModel
             }
 
 
-            // Only the first below -10 code of a sequence is remembered, so ProgramSticker can
-            // compare the next read against it.
+            // The last below -10 code is remembered, so ProgramSticker can compare the next read
+            // against it.
             if (result < -10L)
             {
-                if (previousResult == 0)
-                    previousResult = result;
+                previousResult = result;
 
                 return result;
             }

@@ -196,7 +196,7 @@ namespace WebServiceStub
         {
             switch (operation)
             {
-                case "GetTenantList2": return new GetTenantListResponse(new GetTenantListResult(false, error, new List<Result>()));
+                case "GetTenantList2": return new GetTenantListResponse(new GetTenantListResult(false, error, null));
                 case "SaveTenant": return new SaveTenantResponse(new SaveTenantResult { SuccessBool = false, ErrorArr = error });
                 case "SaveTenantFields": return new SaveTenantFieldsResponse(new SaveTenantFieldsResult { SuccessBool = false, ErrorArr = error });
                 case "DeleteRegisterVip": return new DeleteRegisterVipResponse(new DeleteRegisterVipResult(false, error, null));

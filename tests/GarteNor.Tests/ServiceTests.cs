@@ -1,5 +1,7 @@
 using GarteNor.ViewModel;
+using PCLocationVipWSClient;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace GarteNor.Tests
@@ -42,6 +44,11 @@ namespace GarteNor.Tests
 
             TenantList(out counts, name: "alice");
             Assert.Equal(new[] { 1, 0, 1 }, counts);
+
+            // A refused request answers no list at all.
+            JSONRequestGenerator.GenerateLoginRequest("staff", "wrong", "1.0");
+            Assert.Equal(new[] { 0, 0, 0 }, tlvm.ReloadData(new BindingSource(), 0, true));
+            Assert.Empty(tlvm.GetAllTenants());
         }
 
         [Fact]

@@ -92,17 +92,16 @@ namespace GarteNor.ViewModel
                     {
                         GetTenantListResponse serverTenants = WSClient.GetTenantList(new GetTenantListRequest { LocationId = GetSelectedLocation(index).Id, TenantType = (byte)i, BusinessName = businessName, VipName = name, Phone = phone, Sticker = sticker, Suite = suite });
 
-                        if (serverTenants != null)
+                        if (serverTenants != null && serverTenants.GetTenantList2Result != null && serverTenants.GetTenantList2Result.Result != null)
                         {
-                            // Assumes a non-null response always carries GetTenantList2Result and
-                            // its Result.
+                            // A reply without a list, such as a refusal, leaves the count at 0.
                             tenantCounts[i] = serverTenants.GetTenantList2Result.Result.Count;
                         }
 
                         if (i == ShowOption) response = serverTenants;
                     }
 
-                    if (response == null || response.GetTenantList2Result == null)
+                    if (response == null || response.GetTenantList2Result == null || response.GetTenantList2Result.Result == null)
                     {
                         return tenantCounts;
                     }

@@ -1,8 +1,10 @@
 using Common.Model;
+using GarteNor.View;
 using GarteNor.ViewModel;
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace GarteNor.Tests
@@ -89,6 +91,16 @@ namespace GarteNor.Tests
             Assert.Equal(1L, new ProgramStickerViewModel { Tenant = tenant }.ProgramSticker(false, true, 0));
             Assert.Equal(100200302L, tenant.Sticker);
             Assert.Equal("key chain", File.ReadAllLines(chip).Last());
+        }
+    }
+
+    public class WaitFormTests
+    {
+        [Fact]
+        public void FailedWorkerClosesTheDialogWithAbort()
+        {
+            using (var wait = new WaitForm(() => { throw new InvalidOperationException(); }))
+                Assert.Equal(DialogResult.Abort, wait.ShowDialog());
         }
     }
 }

@@ -134,7 +134,8 @@ namespace GarteNor.NFCWriter
                         Thread.Sleep(300);
                     }
                 };
-                waitForm.ShowDialog();
+                if (waitForm.ShowDialog() == DialogResult.Abort)
+                    result = -1L;
                 psvm.ProgramSticker(false, isKey, 2);
                 if (waitForm.WasCancelAll)
                     wasCancelAll = true;

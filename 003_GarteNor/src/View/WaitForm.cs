@@ -43,13 +43,15 @@ namespace GarteNor.View
         {
             base.OnLoad(e);
 
-            // The continuation runs on the UI thread captured here and closes the form whether the
-            // worker finished or threw. With no worker, only a button closes the dialog.
+            // The continuation runs on the UI thread captured here and closes the form; a worker
+            // that threw closes it with Abort. With no worker, only a button closes the dialog.
             if (Worker != null)
                 Task.Factory
                     .StartNew(Worker)
                     .ContinueWith(t =>
                     {
+                        if (t.IsFaulted)
+                            DialogResult = DialogResult.Abort;
                         Close();
                     }, TaskScheduler.FromCurrentSynchronizationContext());
 

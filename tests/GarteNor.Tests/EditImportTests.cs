@@ -1,5 +1,7 @@
 using Common.Model;
 using GarteNor.ViewModel;
+using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -48,6 +50,19 @@ namespace GarteNor.Tests
             Assert.Contains("IMP001", plates);
             Assert.Contains("IMP003", plates);
             Assert.Equal(6, counts[0]);
+
+            // A file that another program holds is reported, and the lines shown before go.
+            string locked = Path.Combine(Path.GetTempPath(), "locked-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(locked, "504,Kia,Rio,Gray,IMP004,Lee,Moss,5550000\n");
+            using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                FormDriver.AnswerFileDialog(locked, "Open");
+                var message = FormDriver.AnswerMessageBox();
+                itvm.ParseFile();
+                Assert.Equal("The file could not be read", message());
+            }
+            Assert.Empty(itvm.ParseLineInfo);
+            Assert.Empty(itvm.VipList);
         }
     }
 }

@@ -56,20 +56,38 @@ namespace GarteNor.Tests
             return form;
         }
 
-        /// <summary>Answers the next file dialog with the given path.</summary>
-        public static void AnswerFileDialog(string path)
+        /// <summary>Answers the next file dialog, a Save or an Open one, with the given path.</summary>
+        public static void AnswerFileDialog(string path, string button = "Save")
         {
             var timer = new System.Windows.Forms.Timer { Interval = 500 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == "Save"));
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == button));
                 if (dialog == null)
                     return;
                 timer.Stop();
-                dialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("(*.")).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
             };
             timer.Start();
+        }
+
+        /// <summary>Clicks OK on the next message box; the function gives its caption once it was shown.</summary>
+        public static Func<string> AnswerMessageBox()
+        {
+            string caption = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                timer.Stop();
+                caption = box.Text;
+                box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+            return () => caption;
         }
     }
 }

@@ -547,11 +547,13 @@ namespace GarteNor.ViewModel
                     string[] fileLines = File.ReadAllLines(ofd.FileName);
                     LoadFile(fileLines);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // A read failure leaves FileName set to the chosen file while VipList is
-                    // empty.
+                    // A read failure empties both lists, so no earlier file's lines stay shown,
+                    // and tells the user why.
                     this.VipList = new List<VipRegisterModel>();
+                    this.ParseLineInfo = new List<ParseLineItem>();
+                    MessageBox.Show(ex.Message, "The file could not be read");
                 }
             }
             else

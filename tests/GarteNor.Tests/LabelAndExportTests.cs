@@ -48,6 +48,20 @@ namespace GarteNor.Tests
         }
 
         [Fact]
+        public void LocationNameWithAnAmpersandIsPrinted()
+        {
+            File.Delete(ConfigFile);
+            var signedIn = SignIn();
+            signedIn.LoginResult.Result.LocationList[0].Name = "Smith & Sons";
+            using (var form = FormDriver.SignedInTenantList(signedIn))
+            {
+                var tenant = new TenantModel { Plate = "ABC123", VipList = new List<VipInfoPCLocationVip>() };
+                var values = (List<PrinterValueModel>)FormDriver.Call(form, "GetValuesToPrint", "Smith & Sons", false, tenant, "1");
+                Assert.Contains(values, v => v.Field == PrinterField.Location && v.Value == "Smith & Sons");
+            }
+        }
+
+        [Fact]
         public void QueuedPrintJobIsPrintedAndReported()
         {
             string folder = Path.Combine(Path.GetTempPath(), "dymo-" + Guid.NewGuid().ToString("N"));

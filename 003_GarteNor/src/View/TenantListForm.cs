@@ -1356,7 +1356,7 @@ namespace GarteNor.View
             else
             {
                 xPrinterConfigElement.InnerXml = xPrinterConfigElement.InnerXml.Substring(0, xPrinterConfigElement.InnerXml.Length - 2) +
-                  "name = \"" + tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Name + "\" />";
+                  "name = \"" + XmlConvert.EncodeName(tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Name) + "\" />";
             }
 
             xPrinterConfigElement.AppendChild(xDoc.CreateElement(Enums.PrinterField.VIP.ToString()));

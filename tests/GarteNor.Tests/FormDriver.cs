@@ -72,6 +72,22 @@ namespace GarteNor.Tests
             timer.Start();
         }
 
+        /// <summary>Does what the user does first, then clicks the given button of the next alert.</summary>
+        public static void AnswerAlert(string button, Action first)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                AlertForm alert = Application.OpenForms.OfType<AlertForm>().FirstOrDefault();
+                if (alert == null)
+                    return;
+                timer.Stop();
+                first();
+                alert.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            };
+            timer.Start();
+        }
+
         /// <summary>Clicks OK on the next message box; the function gives its caption once it was shown.</summary>
         public static Func<string> AnswerMessageBox()
         {

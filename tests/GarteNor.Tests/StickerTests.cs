@@ -2,6 +2,7 @@ using Common.Model;
 using GarteNor.View;
 using GarteNor.ViewModel;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -91,6 +92,28 @@ namespace GarteNor.Tests
             Assert.Equal(1L, new ProgramStickerViewModel { Tenant = tenant }.ProgramSticker(false, true, 0));
             Assert.Equal(100200302L, tenant.Sticker);
             Assert.Equal("key chain", File.ReadAllLines(chip).Last());
+        }
+    }
+
+    public class KeyChainBatchTests : WebServiceTest
+    {
+        [Fact]
+        public void CancelAtTheNextKeyChainStopsTheBatch()
+        {
+            string chip = Path.Combine(Path.GetTempPath(), "chip-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(chip, "777000444\n");
+            Environment.SetEnvironmentVariable("NFC_CHIP", chip);
+            using (var form = FormDriver.SignedInTenantList(SignIn()))
+            {
+                var selected = (Dictionary<int, TenantModel>)FormDriver.Get(form, "selectedTenantIndexes");
+                selected.Add(0, Tenant(1001));
+                selected.Add(1, Tenant(1002));
+                // The first key chain is written; at the prompt for the next a new chip lies on
+                // the reader, and the user cancels.
+                FormDriver.AnswerAlert("Cancel", () => File.WriteAllText(chip, "777000555\n"));
+                FormDriver.Call(form, "DoProgramSticker", true);
+            }
+            Assert.Equal(new[] { "777000555" }, File.ReadAllLines(chip));
         }
     }
 

@@ -407,6 +407,8 @@ namespace GarteNor.View
 
                     if (flag && ShowAlert("Please remove Key Chain and place next on programmer", Enums.AlertDialogMode.ContinueButton) == DialogResult.OK)
                         ps.btnSaveKeyChain_Click(true);
+                    else if (flag)
+                        break;
                     else
                     {
                         flag = true;

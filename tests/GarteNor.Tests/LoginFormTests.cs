@@ -1,6 +1,8 @@
 using GarteNor.View;
+using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -49,6 +51,8 @@ namespace GarteNor.Tests
                 SignInThroughForm(form, "staff", "staff123");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
+            string stored = Encoding.ASCII.GetString(File.ReadAllBytes(RememberFile));
+            Assert.DoesNotContain(Convert.ToBase64String(Encoding.UTF8.GetBytes("staff123")), stored);
             using (var next = new LoginForm())
             {
                 Assert.True(next.cbRemember.Checked);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Common.Model;
@@ -12,7 +13,8 @@ namespace GarteNor.View
 {
     /// <summary>
     /// Sign-in dialog. A super-admin (error code 2039) also gives a location GUID. "Remember me"
-    /// keeps login, password, location name and GUID in Remember.bin as Base64 strings.
+    /// keeps login, password, location name and GUID in Remember.bin as Base64 strings, the
+    /// password protected for the current Windows user.
     /// </summary>
     public class LoginForm : BaseForm
     {
@@ -148,7 +150,7 @@ namespace GarteNor.View
                 using (BinaryReader br = new BinaryReader(File.Open(TenantListForm.RememberMe, FileMode.Open)))
                 {
                     txtUsername.Text = Decode(br.ReadString());
-                    txtPassword.Text = Decode(br.ReadString());
+                    txtPassword.Text = Unprotect(br.ReadString());
                     _location = Decode(br.ReadString());
                     if (br.BaseStream.Position < br.BaseStream.Length)
                     {
@@ -161,6 +163,10 @@ namespace GarteNor.View
             catch (EndOfStreamException)
             {
             }
+            catch (CryptographicException)
+            {
+                // A password that this user did not protect is not taken.
+            }
         }
 
         private void Remember()
@@ -170,7 +176,7 @@ namespace GarteNor.View
                 using (BinaryWriter bw = new BinaryWriter(File.Open(TenantListForm.RememberMe, FileMode.Create)))
                 {
                     bw.Write(Encode(txtUsername.Text));
-                    bw.Write(Encode(txtPassword.Text));
+                    bw.Write(Protect(txtPassword.Text));
                     bw.Write(Encode(_location ?? ""));
                     if (IsSuperAdmin)
                         bw.Write(Encode(txtGUID.Text));
@@ -186,6 +192,16 @@ namespace GarteNor.View
         private static string Decode(string text)
         {
             return Encoding.UTF8.GetString(Convert.FromBase64String(text));
+        }
+
+        private static string Protect(string text)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(text), null, DataProtectionScope.CurrentUser));
+        }
+
+        private static string Unprotect(string text)
+        {
+            return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(text), null, DataProtectionScope.CurrentUser));
         }
     }
 }

@@ -1172,14 +1172,14 @@ namespace GarteNor.View
                     using (BinaryReader br = new BinaryReader(File.Open(TenantListForm.RememberMe, FileMode.Open)))
                     {
                         lo = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
-                        pa = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
+                        pa = br.ReadString();
                         nam = cbLocation.Text;
                         gui = IsRememberMeLocationGUID;
                     }
                     using (BinaryWriter bw = new BinaryWriter(File.Open(TenantListForm.RememberMe, FileMode.Create)))
                     {
                         bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(lo)));
-                        bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(pa)));
+                        bw.Write(pa);
                         bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(nam)));
                         if (!string.IsNullOrEmpty(tbGUIDLoc.Text))
                         {
@@ -1510,14 +1510,14 @@ namespace GarteNor.View
                         using (BinaryReader br = new BinaryReader(File.Open(TenantListForm.RememberMe, FileMode.Open)))
                         {
                             lo = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
-                            pa = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
+                            pa = br.ReadString();
                             nam = lLocationText.Text;
                             gui = IsRememberMeLocationGUID;
                         }
                         using (BinaryWriter bw = new BinaryWriter(File.Open(TenantListForm.RememberMe, FileMode.Create)))
                         {
                             bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(lo)));
-                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(pa)));
+                            bw.Write(pa);
                             bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(nam)));
                             if (!string.IsNullOrEmpty(tbGUIDLoc.Text))
                             {

@@ -13,16 +13,16 @@ namespace GarteNor.View
 
         protected DialogResult ShowAlert(string alertTitle, Enums.AlertDialogMode alertMode)
         {
-            AlertForm alertForm = new AlertForm(alertTitle, alertMode);
             // The dialog is modal, so the caller waits until the user closes it and then gets its
-            // result.
-            return alertForm.ShowDialog();
+            // result; it is disposed after.
+            using (AlertForm alertForm = new AlertForm(alertTitle, alertMode))
+                return alertForm.ShowDialog();
         }
 
         protected DialogResult ShowAlert(string alertTitle, string windowTitle, Enums.AlertDialogMode alertMode)
         {
-            AlertForm alertForm = new AlertForm(alertTitle, windowTitle, alertMode);
-            return alertForm.ShowDialog();
+            using (AlertForm alertForm = new AlertForm(alertTitle, windowTitle, alertMode))
+                return alertForm.ShowDialog();
         }
 
         /// <summary>

@@ -38,6 +38,8 @@ namespace GarteNor.View
         public PrinterConfigForm(LocationInfoPCLocationVip locationInfo)
         {
             InitializeComponent();
+            // However the form is closed, the shown logo releases its file.
+            FormClosed += (s, e) => ImageHandler.ClearPictureBox(pLogo);
             // Must be set before GetConfiguration so that a newly created default entry carries
             // this location's name in LocationName.
             _locationInfo = locationInfo;
@@ -431,8 +433,9 @@ namespace GarteNor.View
             defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.Location.ToString()));
             defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
             // _locationInfo is null when GetConfiguration runs before any form has been created,
-            // which gives an empty location text.
-            if (_locationInfo == null)
+            // and belongs to another location after a form for that one; both give an empty
+            // location text.
+            if (_locationInfo == null || _locationInfo.Id.ToString() != _locationId)
             {
                 defaultElement1.InnerXml = defaultElement1.InnerXml.Substring(0, defaultElement1.InnerXml.Length - 2) +
                                 "name = \"" + string.Empty + "\" />";
@@ -550,6 +553,7 @@ namespace GarteNor.View
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             var img = PrinterTool.RenderLabelWithParams(GetValuesToPrint(), false);
+            ImageHandler.ClearPictureBox(pKeyChain);
             pKeyChain.Image = img;
             pKeyChain.SizeMode = PictureBoxSizeMode.StretchImage;
         }
@@ -606,6 +610,7 @@ namespace GarteNor.View
                 if (PrinterTool.IsPrinterOnDevice())
                 {
                     var img = PrinterTool.RenderLabelWithParams(GetValuesToPrint(), false);
+                    ImageHandler.ClearPictureBox(pKeyChain);
                     pKeyChain.Image = img;
                     pKeyChain.SizeMode = PictureBoxSizeMode.StretchImage;
                 }

@@ -468,6 +468,7 @@ namespace GarteNor.View
                 rkApp.DeleteValue("NFCProgrammer", false);
                 menuItem2.Checked = false;
             }
+            rkApp.Close();
         }
 
         private void gvTenantList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -59,51 +59,53 @@ namespace GarteNor.Tests
         /// <summary>Answers the next file dialog, a Save or an Open one, with the given path.</summary>
         public static void AnswerFileDialog(string path, string button = "Save")
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 500 };
-            timer.Tick += (s, e) =>
+            WhenShown(f => f.Controls.OfType<Button>().Any(b => b.Text == button), dialog =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.OfType<Button>().Any(b => b.Text == button));
-                if (dialog == null)
-                    return;
-                timer.Stop();
                 dialog.Controls.OfType<ComboBox>().First(c => !c.Text.Contains("(*.")).Text = path;
-                dialog.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
-            };
-            timer.Start();
+                Click(dialog, button);
+            });
         }
 
         /// <summary>Does what the user does first, then clicks the given button of the next alert.</summary>
         public static void AnswerAlert(string button, Action first)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 500 };
-            timer.Tick += (s, e) =>
+            WhenShown(f => f is AlertForm, alert =>
             {
-                AlertForm alert = Application.OpenForms.OfType<AlertForm>().FirstOrDefault();
-                if (alert == null)
-                    return;
-                timer.Stop();
                 first();
-                alert.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
-            };
-            timer.Start();
+                Click(alert, button);
+            });
         }
 
         /// <summary>Clicks OK on the next message box; the function gives its caption once it was shown.</summary>
         public static Func<string> AnswerMessageBox()
         {
             string caption = null;
+            WhenShown(f => f.GetType().Name == "MessageBoxForm", box =>
+            {
+                caption = box.Text;
+                Click(box, "OK");
+            });
+            return () => caption;
+        }
+
+        /// <summary>Answers the first open form that matches, once, from the message loop of the job's own dialog.</summary>
+        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
             var timer = new System.Windows.Forms.Timer { Interval = 500 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null)
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(match);
+                if (form == null)
                     return;
                 timer.Stop();
-                caption = box.Text;
-                box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                answer(form);
             };
             timer.Start();
-            return () => caption;
+        }
+
+        private static void Click(Form form, string button)
+        {
+            form.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
         }
     }
 }

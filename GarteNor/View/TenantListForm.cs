@@ -203,14 +203,14 @@ namespace GarteNor.View
 
         private void gvTenantList_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex.Equals(3) && (!e.RowIndex.Equals(-1)))
+            if (e.ColumnIndex.Equals((int)Enums.TenantColumnNo.Action) && (!e.RowIndex.Equals(-1)))
             {
                 selectedTenantIndexes.Clear();
                 selectedTenantIndexes.Add(gvTenantList.CurrentCell.RowIndex, tlvm.GetSelectedTenant(gvTenantList.CurrentRow.Index));
                 gvTenantList[e.ColumnIndex, e.RowIndex].Value = GarteNor.Properties.Resources.but_up;
                 DoProgramSticker(false);
             }
-            else if (e.ColumnIndex.Equals(2) && (!e.RowIndex.Equals(-1)))
+            else if (e.ColumnIndex.Equals((int)Enums.TenantColumnNo.Edit) && (!e.RowIndex.Equals(-1)))
             {
                 selectedTenantIndexes.Clear();
                 selectedTenantIndexes.Add(gvTenantList.CurrentCell.RowIndex, tlvm.GetSelectedTenant(gvTenantList.CurrentRow.Index));
@@ -474,7 +474,7 @@ namespace GarteNor.View
         private void gvTenantList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             int i = e.ColumnIndex;
-            if (i.Equals(1))
+            if (i.Equals((int)Enums.TenantColumnNo.Status))
             {
                 TenantModel t = tlvm.GetSelectedTenant(e.RowIndex);
                 DataGridViewCell c = gvTenantList[e.ColumnIndex, e.RowIndex];
@@ -495,14 +495,14 @@ namespace GarteNor.View
                         break;
                 }
             }
-            else if (i.Equals(3))
+            else if (i.Equals((int)Enums.TenantColumnNo.Action))
             {
                 if (tlvm.GetSelectedTenant(e.RowIndex).Status != (int)Enums.TenantStatus.Unregistered)
                 {
                     e.Value =GarteNor.Properties.Resources.but_programmed;
                 }
             }
-            else if (i.Equals(13))
+            else if (i.Equals((int)Enums.TenantColumnNo.Pricing))
             {
                 TenantModel tenant = tlvm.GetSelectedTenant(e.RowIndex);
                 PriceInfoPCLocationVip pr = new PriceInfoPCLocationVip();
@@ -516,7 +516,7 @@ namespace GarteNor.View
         private void gvTenantList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             int i = e.ColumnIndex;
-            if (i.Equals(3) && (e.RowIndex != -1))
+            if (i.Equals((int)Enums.TenantColumnNo.Action) && (e.RowIndex != -1))
             {
                 DataGridViewCell c = gvTenantList[e.ColumnIndex, e.RowIndex];
                 switch (tlvm.GetSelectedTenant(e.RowIndex).Status)
@@ -537,7 +537,7 @@ namespace GarteNor.View
         private void gvTenantList_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             int i = e.ColumnIndex;
-            if (i.Equals(3) && (e.RowIndex >= 0))
+            if (i.Equals((int)Enums.TenantColumnNo.Action) && (e.RowIndex >= 0))
             {
                 DataGridViewCell c = gvTenantList[e.ColumnIndex, e.RowIndex];
                 switch (tlvm.GetSelectedTenant(e.RowIndex).Status)
@@ -1205,10 +1205,9 @@ namespace GarteNor.View
                 
         private void gvTenantList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex.Equals(0))
+            if (e.ColumnIndex.Equals((int)Enums.TenantColumnNo.CheckBox))
             {
-                var currentCell = new DataGridViewCheckBoxCell();
-                currentCell = (DataGridViewCheckBoxCell)gvTenantList.Rows[gvTenantList.CurrentRow.Index].Cells[0];
+                var currentCell = (DataGridViewCheckBoxCell)gvTenantList.Rows[gvTenantList.CurrentRow.Index].Cells[(int)Enums.TenantColumnNo.CheckBox];
                 if (currentCell.Value == null) currentCell.Value = false;
                 currentCell.Value = !(bool)currentCell.Value;
                 if ((bool)currentCell.Value)
@@ -1225,10 +1224,9 @@ namespace GarteNor.View
 
                 lNote.Text = selectedTenantIndexes.Count == 0 ? Resources.NOTE_ALL : Resources.NOTE_SELECTED;
             }
-            if (e.ColumnIndex.Equals(16) && gvTenantList.RowCount > 0)
+            if (e.ColumnIndex.Equals((int)Enums.TenantColumnNo.Delete) && gvTenantList.RowCount > 0)
             {
-                var currentCell = new DataGridViewButtonCell();
-                currentCell = (DataGridViewButtonCell)gvTenantList.Rows[gvTenantList.CurrentRow.Index].Cells[17];
+                var currentCell = (DataGridViewButtonCell)gvTenantList.Rows[gvTenantList.CurrentRow.Index].Cells[(int)Enums.TenantColumnNo.IdIndex];
                 if (currentCell.Value == null) return;
 
                 if (currentCell.Value != null && (ShowAlert("Do you really want to remove this Tenant?", "Remove Tenant", Enums.AlertDialogMode.DoubleButton) == DialogResult.OK))
@@ -1267,14 +1265,14 @@ namespace GarteNor.View
         private void SelectAll()
         {
             foreach (DataGridViewRow r in gvTenantList.Rows)
-                r.Cells[0].Value = true;
+                r.Cells[(int)Enums.TenantColumnNo.CheckBox].Value = true;
             SelectAllTenants();
         }
 
         private void DeselectAll()
         {
             foreach (DataGridViewRow r in gvTenantList.Rows)
-                r.Cells[0].Value = false;
+                r.Cells[(int)Enums.TenantColumnNo.CheckBox].Value = false;
             selectedTenantIndexes.Clear();
         }
 

@@ -96,7 +96,7 @@ namespace GarteNor.View
                 printersComboBox.DisplayMember = "Name";
                 if (list.Any())
                     printersComboBox.SelectedIndex = 0;
-                btnPDF.Enabled = false;
+                btnKeyChain.Enabled = false;
                 btnBatchProgramming.Enabled = false;
 
                 checkConnectedServer = new System.Threading.Timer(CheckConnectedServer, 0, 0, 5000);
@@ -195,7 +195,7 @@ namespace GarteNor.View
             }
         }
 
-        private void btnPDF_Click(object sender, EventArgs e)
+        private void btnKeyChain_Click(object sender, EventArgs e)
         {
             if (CheckLocation())
                 DoProgramSticker(true);
@@ -214,12 +214,11 @@ namespace GarteNor.View
             {
                 selectedTenantIndexes.Clear();
                 selectedTenantIndexes.Add(gvTenantList.CurrentCell.RowIndex, tlvm.GetSelectedTenant(gvTenantList.CurrentRow.Index));
-                var cell = gvTenantList[e.ColumnIndex, e.RowIndex];
                 DoEditTenant();
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void TenantListForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.WindowsShutDown || e.CloseReason == CloseReason.ApplicationExitCall)
                 return;
@@ -232,21 +231,21 @@ namespace GarteNor.View
 
         private void DoProgramSticker(bool key)
         {
-            string tmp = "";
+            string customText = "";
             if (!key)
             {
                 var ps = new ProgramStickerForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
                 if (selectedTenantIndexes.Count == 1)
                 {
                     ps.InitTenantsAndLocation(selectedTenantIndexes, tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
-                    var resp = ps.ShowDialog();
+                    ps.ShowDialog();
                     if (ps.ProgrammedTenants.Count > 0 && !ps.isKeyChain)
                     {
                         var LocationName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Name;
                         var isDedicatedSpotEnabled = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).IsDedicatedSpotEnable;
                         var tenant = ps.psvm.Tenant;
-                        var removedName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
-                        var printerValueList = GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, removedName.ToString());
+                        var locationId = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
+                        var printerValueList = GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, locationId.ToString());
                        
                         if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.KeyChain.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
                         ps.btnSaveKeyChain_Click(true);
@@ -295,7 +294,7 @@ namespace GarteNor.View
 
                 if (selectedTenantIndexes.Count > 1)
                 {
-                    bool flag = true;
+                    bool isFirst = true;
                     foreach (var sti in selectedTenantIndexes)
                     {
                         ps = new ProgramStickerForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
@@ -305,12 +304,12 @@ namespace GarteNor.View
 
                         // Pokaz info o ilosci tenantow
                         ps.tbBatchInfo.Visible = true;
-                        if (flag)
+                        if (isFirst)
                         {
                             if (ps.ShowDialog() == DialogResult.Cancel)
                                 break;
-                            tmp = ps.GetCustom();
-                            flag = false;
+                            customText = ps.GetCustom();
+                            isFirst = false;
                             if (ps.wasCancelAll)
                             {
                                 ps.wasCancelAll = false;
@@ -320,7 +319,7 @@ namespace GarteNor.View
                         else
                         {
                             if (string.IsNullOrEmpty(ps.CustomTMP))
-                                ps.CustomTMP = tmp;
+                                ps.CustomTMP = customText;
                             // nie chce w ogole zmiennej nic na false nie ustawiac - wystarczy robic je true i na tym zostawic - odbieram po zaprogramowaniu
                             ps.btnSave_Click(false);
                             if (ps.wasCancelAll)
@@ -335,8 +334,8 @@ namespace GarteNor.View
                             var LocationName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Name;
                             var isDedicatedSpotEnabled = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).IsDedicatedSpotEnable;
                             var tenant = ps.psvm.Tenant;
-                            var removedName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
-                            var printerValueList = GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, removedName.ToString());
+                            var locationId = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
+                            var printerValueList = GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, locationId.ToString());
 
                             if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.KeyChain.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString()))
                                 ps.btnSaveKeyChain_Click(false);
@@ -390,7 +389,7 @@ namespace GarteNor.View
             if (key == true)
             {
                 ProgramStickerForm ps = new ProgramStickerForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
-                bool flag = false;
+                bool isNext = false;
                 foreach (var sti in selectedTenantIndexes)
                 {
                     ps = new ProgramStickerForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
@@ -402,16 +401,16 @@ namespace GarteNor.View
                     var LocationName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Name;
                     var isDedicatedSpotEnabled = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).IsDedicatedSpotEnable;
                     var tenant = ps.psvm.Tenant;
-                    var removedName = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
-                    GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, removedName.ToString());
+                    var locationId = tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id;
+                    GetValuesToPrint(LocationName, isDedicatedSpotEnabled, tenant, locationId.ToString());
 
-                    if (flag && ShowAlert("Please remove Key Chain and place next on programmer", Enums.AlertDialogMode.ContinueButton) == DialogResult.OK)
+                    if (isNext && ShowAlert("Please remove Key Chain and place next on programmer", Enums.AlertDialogMode.ContinueButton) == DialogResult.OK)
                         ps.btnSaveKeyChain_Click(true);
-                    else if (flag)
+                    else if (isNext)
                         break;
                     else
                     {
-                        flag = true;
+                        isNext = true;
                         ps.btnSaveKeyChain_Click(true);
                     }
                 }
@@ -422,9 +421,9 @@ namespace GarteNor.View
 
         private void DoEditTenant()
         {
-            var ps = new EditTenantForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex), tlvm.GetDictionary());
-            ps.InitTenantsAndLocation(selectedTenantIndexes, tlvm.GetSelectedLocation(cbLocation.SelectedIndex), tlvm.Dictionaries);
-            var resp = ps.ShowDialog();
+            var editForm = new EditTenantForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex), tlvm.GetDictionary());
+            editForm.InitTenantsAndLocation(selectedTenantIndexes, tlvm.GetSelectedLocation(cbLocation.SelectedIndex), tlvm.Dictionaries);
+            editForm.ShowDialog();
 
             ReloadData();
             DeselectAll();
@@ -559,8 +558,8 @@ namespace GarteNor.View
         {
             if (CheckLocation())
             {
-                var ps = new ImportTenantsForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).IsDedicatedSpotEnable);
-                if (ps.ShowDialog() == DialogResult.OK)
+                var importForm = new ImportTenantsForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).IsDedicatedSpotEnable);
+                if (importForm.ShowDialog() == DialogResult.OK)
                     ReloadData();
             }
         }
@@ -574,17 +573,17 @@ namespace GarteNor.View
             {
                 SelectAll();
                 btnBatchProgramming.Enabled = tlvm.ShowOption == 1;
-                btnPDF.Enabled = tlvm.ShowOption == 0 || tlvm.ShowOption == 2;
+                btnKeyChain.Enabled = tlvm.ShowOption == 0 || tlvm.ShowOption == 2;
             }
             else
             {
                 DeselectAll();
                 btnBatchProgramming.Enabled = false;
-                btnPDF.Enabled = false;
+                btnKeyChain.Enabled = false;
             }
         }
 
-        private void btnPrinterPrintLabel_Click(object sender, EventArgs e)
+        private void btnPrintKeyChain_Click(object sender, EventArgs e)
         {
             try
             {
@@ -610,16 +609,16 @@ namespace GarteNor.View
             catch (Exception ex)
             {
                 ShowWaitCursor(false);
-                log.Error(ex, "btnPrinterPrintLabel_Click");
+                log.Error(ex, "btnPrintKeyChain_Click");
                 MessageBox.Show("Printer Error Occured.", "Fatal Error");
             }
         }
 
-        private List<PrinterValueModel> GetValuesToPrint(string location, bool isDedicatedSpotEnabled, TenantModel tenant, string name)
+        private List<PrinterValueModel> GetValuesToPrint(string location, bool isDedicatedSpotEnabled, TenantModel tenant, string locationId)
         {
             var printerValueList = new List<PrinterValueModel>();
 
-            this.xDocConfigurationField = PrinterConfigForm.GetConfiguration(isDedicatedSpotEnabled, name);
+            this.xDocConfigurationField = PrinterConfigForm.GetConfiguration(isDedicatedSpotEnabled, locationId);
 
             if (PrinterConfigForm.ExistInConfiguration(Enums.PrinterField.UnitNumber.ToString(), this.xDocConfigurationField, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id.ToString())
                 && !string.IsNullOrEmpty(tenant.SuiteNumber))
@@ -803,7 +802,6 @@ namespace GarteNor.View
             {
                 var locationsList = lf.GetLocationList();
                 var dictionaryList = lf.GetDictionaryList();
-                LocationInfoPCLocationVip select = new LocationInfoPCLocationVip();
                 Size = new System.Drawing.Size(750, 600);
                 this.Show();
                 tlvm.ReloadLocations(bsLocations, bsDictionaries, locationsList, dictionaryList, IsRememberMeLocation);
@@ -873,12 +871,12 @@ namespace GarteNor.View
                 bUnregistered.Text = "Registered - NOT Programmed  (" + count[1] + ")";
                 bOnlyToday.Text = "Registered - Programmed Today  (" + count[2] + ")";
                 
-                btnPDF.Enabled = btnExportCSV.Enabled =
+                btnKeyChain.Enabled = btnExportCSV.Enabled =
                     btnBatchProgramming.Enabled = (tlvm.GetAllTenants() == null || tlvm.GetAllTenants().Count == 0) ? false : true;
                 btnPrintKeyChain.Enabled = btnPrintKeyChain.Enabled && ((tlvm.GetAllTenants() == null || tlvm.GetAllTenants().Count == 0) ? false : true);
                 btnPrintEnvelop.Enabled = btnPrintEnvelop.Enabled && ((tlvm.GetAllTenants() == null || tlvm.GetAllTenants().Count == 0) ? false : true);
 
-                btnPDF.Enabled = (tlvm.ShowOption == 0 || tlvm.ShowOption == 2) && count[tlvm.ShowOption] != 0 && selectedTenantIndexes.Count > 0;
+                btnKeyChain.Enabled = (tlvm.ShowOption == 0 || tlvm.ShowOption == 2) && count[tlvm.ShowOption] != 0 && selectedTenantIndexes.Count > 0;
                 btnBatchProgramming.Enabled = (tlvm.ShowOption == 1) && count[tlvm.ShowOption] != 0 && selectedTenantIndexes.Count > 0;
 
                 if (columnIndex > 0)
@@ -935,12 +933,12 @@ namespace GarteNor.View
             if (selectedTenantIndexes.Count > 0)
             {
                 btnBatchProgramming.Enabled = tlvm.ShowOption == 1;
-                btnPDF.Enabled = tlvm.ShowOption == 0 || tlvm.ShowOption == 2;
+                btnKeyChain.Enabled = tlvm.ShowOption == 0 || tlvm.ShowOption == 2;
             }
             else
             {
                 btnBatchProgramming.Enabled = false;
-                btnPDF.Enabled = false;
+                btnKeyChain.Enabled = false;
             }
         }
         
@@ -969,16 +967,16 @@ namespace GarteNor.View
                 GetSelectetIndex();
                 if (_SelectedIndex > -1 && _SelectedIndex < tlvm.Locations.Count)
                 {
-                    int printSTATUS = _isPrinterConnect ? 2 : 1;
-                    GetTenantsToPrintResponse response = WSClient.GetTenantsToPrint(printSTATUS, tlvm.GetSelectedLocation(_SelectedIndex).Id, TimeStamp);
+                    int printStatus = _isPrinterConnect ? 2 : 1;
+                    GetTenantsToPrintResponse response = WSClient.GetTenantsToPrint(printStatus, tlvm.GetSelectedLocation(_SelectedIndex).Id, TimeStamp);
 
-                    if (printSTATUS == 2 && response != null)
+                    if (printStatus == 2 && response != null)
                     {
                         if (minimizedStatus != Enums.MinimizedStatus.Online)
                             SetServerIconImage(true);
                         minimizedStatus = Enums.MinimizedStatus.Online;
                     }
-                    else if(printSTATUS == 2 && response == null)
+                    else if(printStatus == 2 && response == null)
                     {
                         if (minimizedStatus != Enums.MinimizedStatus.WithoutServer)
                             SetServerIconImage(false);
@@ -986,7 +984,7 @@ namespace GarteNor.View
                             NotifyServerLost();
                         minimizedStatus = Enums.MinimizedStatus.WithoutServer;
                     }
-                    else if (printSTATUS == 1 && response != null)
+                    else if (printStatus == 1 && response != null)
                     {
                         if (minimizedStatus != Enums.MinimizedStatus.WithoutPrinter)
                             SetServerIconImage(true);
@@ -1151,11 +1149,11 @@ namespace GarteNor.View
             });
         }
 
-        private void UpdateReasponse(int printSTATUS)
+        private void UpdateReasponse(int printStatus)
         {
             this.Invoke((MethodInvoker)delegate
             {
-                response = WSClient.GetTenantsToPrint(printSTATUS, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id, TimeStamp);
+                response = WSClient.GetTenantsToPrint(printStatus, tlvm.GetSelectedLocation(cbLocation.SelectedIndex).Id, TimeStamp);
             });
         }
         
@@ -1166,25 +1164,25 @@ namespace GarteNor.View
             {
                 if (cbLocation.Text != " — Select — " && !string.IsNullOrEmpty(cbLocation.Text))
                 {
-                    string lo = "";
-                    string pa = "";
-                    string nam = "";
-                    string gui = "";
+                    string storedLogin = "";
+                    string storedPassword = "";
+                    string locationName = "";
+                    string locationGuid = "";
                     using (BinaryReader br = new BinaryReader(File.Open(TenantListForm.RememberMe, FileMode.Open)))
                     {
-                        lo = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
-                        pa = br.ReadString();
-                        nam = cbLocation.Text;
-                        gui = IsRememberMeLocationGUID;
+                        storedLogin = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
+                        storedPassword = br.ReadString();
+                        locationName = cbLocation.Text;
+                        locationGuid = IsRememberMeLocationGUID;
                     }
                     using (BinaryWriter bw = new BinaryWriter(File.Open(TenantListForm.RememberMe, FileMode.Create)))
                     {
-                        bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(lo)));
-                        bw.Write(pa);
-                        bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(nam)));
+                        bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(storedLogin)));
+                        bw.Write(storedPassword);
+                        bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(locationName)));
                         if (!string.IsNullOrEmpty(tbGUIDLoc.Text))
                         {
-                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(gui)));
+                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(locationGuid)));
                         }
                     }
                 }
@@ -1276,7 +1274,7 @@ namespace GarteNor.View
             selectedTenantIndexes.Clear();
         }
 
-        private void btnPrinterConfig_Click(object sender, EventArgs e)
+        private void btnPrintEnvelop_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1301,7 +1299,7 @@ namespace GarteNor.View
             }
             catch (Exception ex)
             {
-                log.Error(ex, "btnPrinterConfig_Click");
+                log.Error(ex, "btnPrintEnvelop_Click");
                 ShowWaitCursor(false);
                 MessageBox.Show("Printer Error Occured.", "Fatal Error");
             }
@@ -1380,8 +1378,8 @@ namespace GarteNor.View
         {
             if (CheckLocation())
             {
-                var ps = new PrinterConfigForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
-                var resp = ps.ShowDialog();
+                var configForm = new PrinterConfigForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
+                configForm.ShowDialog();
             }
         }
 
@@ -1468,8 +1466,8 @@ namespace GarteNor.View
         {
             if (CheckLocation())
             {
-                var ps = new PrinterConfigForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
-                var resp = ps.ShowDialog();
+                var configForm = new PrinterConfigForm(tlvm.GetSelectedLocation(cbLocation.SelectedIndex));
+                configForm.ShowDialog();
             }
         }
 
@@ -1502,22 +1500,22 @@ namespace GarteNor.View
                 {
                     if (!string.IsNullOrEmpty(lLocationText.Text))
                     {
-                        string lo = "";
-                        string pa = "";
-                        string nam = "";
-                        string gui = "";
+                        string storedLogin = "";
+                        string storedPassword = "";
+                        string locationName = "";
+                        string locationGuid = "";
                         using (BinaryReader br = new BinaryReader(File.Open(TenantListForm.RememberMe, FileMode.Open)))
                         {
-                            lo = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
-                            pa = br.ReadString();
-                            nam = lLocationText.Text;
-                            gui = IsRememberMeLocationGUID;
+                            storedLogin = Encoding.UTF8.GetString(Convert.FromBase64String(br.ReadString()));
+                            storedPassword = br.ReadString();
+                            locationName = lLocationText.Text;
+                            locationGuid = IsRememberMeLocationGUID;
                         }
                         using (BinaryWriter bw = new BinaryWriter(File.Open(TenantListForm.RememberMe, FileMode.Create)))
                         {
-                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(lo)));
-                            bw.Write(pa);
-                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(nam)));
+                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(storedLogin)));
+                            bw.Write(storedPassword);
+                            bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(locationName)));
                             if (!string.IsNullOrEmpty(tbGUIDLoc.Text))
                             {
                                 bw.Write(Convert.ToBase64String(Encoding.UTF8.GetBytes(tbGUIDLoc.Text)));
@@ -1559,7 +1557,7 @@ namespace GarteNor.View
         private System.Windows.Forms.TextBox tbSticker;
         private System.Windows.Forms.Panel pShowOption;
         private System.Windows.Forms.Label lbShow;
-        private System.Windows.Forms.Button btnPDF;
+        private System.Windows.Forms.Button btnKeyChain;
         private System.Windows.Forms.BindingSource bsMain;
         private System.Windows.Forms.ComboBox cbLocation;
         private System.Windows.Forms.BindingSource bsLocations;
@@ -1660,7 +1658,7 @@ namespace GarteNor.View
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             this.bsMain = new System.Windows.Forms.BindingSource(this.components);
-            this.btnPDF = new System.Windows.Forms.Button();
+            this.btnKeyChain = new System.Windows.Forms.Button();
             this.pShowOption = new System.Windows.Forms.Panel();
             this.bOnlyToday = new System.Windows.Forms.Button();
             this.bUnregistered = new System.Windows.Forms.Button();
@@ -1778,26 +1776,26 @@ namespace GarteNor.View
 
             this.bsMain.DataSource = typeof(Common.Model.TenantModel);
 
-            this.btnPDF.BackColor = System.Drawing.SystemColors.Control;
-            this.btnPDF.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnPDF.BackgroundImage")));
-            this.btnPDF.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btnPDF.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
-            this.btnPDF.FlatAppearance.BorderSize = 0;
-            this.btnPDF.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnPDF.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.btnPDF.Image = global::GarteNor.Properties.Resources.ic_exportPDF;
-            this.btnPDF.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnPDF.Location = new System.Drawing.Point(837, 132);
-            this.btnPDF.Name = "btnPDF";
-            this.btnPDF.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
-            this.btnPDF.Size = new System.Drawing.Size(130, 29);
-            this.btnPDF.TabIndex = 10;
-            this.btnPDF.Text = "Key Chain";
-            this.btnPDF.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnPDF.UseVisualStyleBackColor = false;
-            this.btnPDF.Click += new System.EventHandler(this.btnPDF_Click);
-            this.btnPDF.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnSearch_MouseDown);
-            this.btnPDF.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnSearch_MouseUp);
+            this.btnKeyChain.BackColor = System.Drawing.SystemColors.Control;
+            this.btnKeyChain.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnKeyChain.BackgroundImage")));
+            this.btnKeyChain.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnKeyChain.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
+            this.btnKeyChain.FlatAppearance.BorderSize = 0;
+            this.btnKeyChain.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnKeyChain.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.btnKeyChain.Image = global::GarteNor.Properties.Resources.ic_exportPDF;
+            this.btnKeyChain.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnKeyChain.Location = new System.Drawing.Point(837, 132);
+            this.btnKeyChain.Name = "btnKeyChain";
+            this.btnKeyChain.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
+            this.btnKeyChain.Size = new System.Drawing.Size(130, 29);
+            this.btnKeyChain.TabIndex = 10;
+            this.btnKeyChain.Text = "Key Chain";
+            this.btnKeyChain.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnKeyChain.UseVisualStyleBackColor = false;
+            this.btnKeyChain.Click += new System.EventHandler(this.btnKeyChain_Click);
+            this.btnKeyChain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnSearch_MouseDown);
+            this.btnKeyChain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnSearch_MouseUp);
 
             this.pShowOption.BackColor = System.Drawing.Color.White;
             this.pShowOption.Controls.Add(this.bOnlyToday);
@@ -2319,7 +2317,7 @@ namespace GarteNor.View
             this.pTenantList.Controls.Add(this.cbSelectAll);
             this.pTenantList.Controls.Add(this.btnBatchProgramming);
             this.pTenantList.Controls.Add(this.btnSearch);
-            this.pTenantList.Controls.Add(this.btnPDF);
+            this.pTenantList.Controls.Add(this.btnKeyChain);
             this.pTenantList.Controls.Add(this.pShowOption);
             this.pTenantList.Controls.Add(this.tbSticker);
             this.pTenantList.Controls.Add(this.tbName);
@@ -2443,7 +2441,7 @@ namespace GarteNor.View
             this.btnPrintEnvelop.Text = "Print Envelope LBL";
             this.btnPrintEnvelop.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnPrintEnvelop.UseVisualStyleBackColor = false;
-            this.btnPrintEnvelop.Click += new System.EventHandler(this.btnPrinterConfig_Click);
+            this.btnPrintEnvelop.Click += new System.EventHandler(this.btnPrintEnvelop_Click);
 
             this.btnPrintKeyChain.BackColor = System.Drawing.SystemColors.Control;
             this.btnPrintKeyChain.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnPrintKeyChain.BackgroundImage")));
@@ -2462,7 +2460,7 @@ namespace GarteNor.View
             this.btnPrintKeyChain.Text = "Print KeyChain LBL";
             this.btnPrintKeyChain.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnPrintKeyChain.UseVisualStyleBackColor = false;
-            this.btnPrintKeyChain.Click += new System.EventHandler(this.btnPrinterPrintLabel_Click);
+            this.btnPrintKeyChain.Click += new System.EventHandler(this.btnPrintKeyChain_Click);
 
             this.btnImportFromCSV.BackColor = System.Drawing.SystemColors.Control;
             this.btnImportFromCSV.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnImportFromCSV.BackgroundImage")));
@@ -2741,7 +2739,7 @@ namespace GarteNor.View
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "NFC Programmer by Brightpark® / Kestrel";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TenantListForm_FormClosing);
             this.Load += new System.EventHandler(this.TenantListForm_Load);
             this.Resize += new System.EventHandler(this.TenantListForm_Minimized);
             ((System.ComponentModel.ISupportInitialize)(this.bsMain)).EndInit();

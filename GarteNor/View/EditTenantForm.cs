@@ -67,8 +67,8 @@ namespace GarteNor.View
         {
             psvm.Location = location;
             psvm.Dictionaries = dictionaries ?? new List<DictionaryInfoPCLocationVip>();
-            psvm.ReloadDataM(bsMake);
-            psvm.ReloadDataC(bsColor);
+            psvm.ReloadMakes(bsMake);
+            psvm.ReloadColors(bsColor);
             psvm.ReloadData(bsPricing);
             lDedicatedSpot.Visible = tbDedicatedSpot.Visible = location.IsDedicatedSpotEnable;
             lTransponder.Visible = tbTransponder.Visible = location.IsTransponderEnable;

@@ -36,7 +36,7 @@ namespace GarteNor.ViewModel
             bs.Clear();
             // Any nonzero ImportStatus counts as failed, so the grid lists only rejected lines,
             // each with its source line number and message.
-            List<VipRegisterModel> notImportedList = result.Where(x => x.ImportStatus != (byte)0).ToList();
+            List<VipRegisterModel> notImportedList = result.Where(x => x.ImportStatus != 0).ToList();
             foreach (VipRegisterModel vm in notImportedList)
             {
                 NotImportedTenant notImportedTenant = new NotImportedTenant()

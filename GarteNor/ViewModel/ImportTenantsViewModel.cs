@@ -28,7 +28,7 @@ namespace GarteNor.ViewModel
         /// Import file
         /// </summary>
         private const string emptyFileName = "-- empty --";
-        private string FileURL = string.Empty;
+        private string fileURL = string.Empty;
         private string fileName = "-- empty --";
         private bool isDedicatedSpotEnable = false;
         private long locationId;
@@ -38,10 +38,10 @@ namespace GarteNor.ViewModel
         /// </summary>
         private List<ParseLineItem> parseLineInfo = new List<ParseLineItem>();
 
-        public string FuleURL
+        public string FileURL
         {
-            get { return FileURL; }
-            set { FileURL = value; }
+            get { return fileURL; }
+            set { fileURL = value; }
         }
 
         public string FileName
@@ -487,7 +487,7 @@ namespace GarteNor.ViewModel
                         // ImportTenantsResultViewModel counts and filters on exactly this value.
                         if (isValidFieldNumber)
                         {
-                            vm.ImportStatus = (byte)0;
+                            vm.ImportStatus = 0;
                             // The line number passed here does not appear in the text, because the
                             // format string has no placeholder. The line is reported separately
                             // through Line.
@@ -495,7 +495,7 @@ namespace GarteNor.ViewModel
                         }
                         else
                         {
-                            vm.ImportStatus = (byte)1;
+                            vm.ImportStatus = 1;
                             vm.ImportMessage = string.Format("Incorrect columns in line", line);
                         }
                     }
@@ -503,7 +503,7 @@ namespace GarteNor.ViewModel
                     {
                         // Lines shorter than the minimum get the same status and message as lines
                         // with an unknown length, so the user cannot tell the two cases apart.
-                        vm.ImportStatus = (byte)1;
+                        vm.ImportStatus = 1;
                         vm.ImportMessage = string.Format("Incorrect columns in line", line);
                     }
                     // Add to specific tenant list

@@ -77,8 +77,7 @@ namespace GarteNor.ViewModel
 
             try
             {         
-                String APKVERSION = StringConsts.APK_VERSION;
-                EmployeeLoginResponse res = WSClient.Login(_usernameText, _passwordText, APKVERSION);
+                EmployeeLoginResponse res = WSClient.Login(_usernameText, _passwordText, StringConsts.APK_VERSION);
                 // A null response or null result means failure, and LoginResult keeps whatever
                 // value an earlier attempt left.
                 if (res == null || res.EmployeeLoginResult == null)
@@ -115,8 +114,7 @@ namespace GarteNor.ViewModel
 
             try
             {
-                String APKVERSION = StringConsts.APK_VERSION;
-                AdminLoginResponse res = WSClient.LoginAdmin(_usernameText, _passwordText, _guidText, APKVERSION);
+                AdminLoginResponse res = WSClient.LoginAdmin(_usernameText, _passwordText, _guidText, StringConsts.APK_VERSION);
                 if (res == null || res.AdminLoginResult == null)
                 {
                     string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);

@@ -99,7 +99,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public void ReloadDataM(BindingSource bs)
+        public void ReloadMakes(BindingSource bs)
         {
             bs.Clear();
             SortData(bs);
@@ -111,7 +111,7 @@ namespace GarteNor.ViewModel
             }
         }
 
-        public void ReloadDataC(BindingSource bs)
+        public void ReloadColors(BindingSource bs)
         {
             bs.Clear();
             SortData(bs);
@@ -135,9 +135,7 @@ namespace GarteNor.ViewModel
         public void SortData(BindingSource bs)
         {
             bs.Clear();
-            List<DictionaryInfoPCLocationVip> sortedList = null;
-
-            sortedList = GetAllDictionaries().OrderBy(x => x.GetType().GetProperty("Name").GetValue(x, null)).ToList();
+            List<DictionaryInfoPCLocationVip> sortedList = GetAllDictionaries().OrderBy(x => x.GetType().GetProperty("Name").GetValue(x, null)).ToList();
 
 
             dictionaries = sortedList;
@@ -145,13 +143,13 @@ namespace GarteNor.ViewModel
 
 
         /// <summary>
-        /// corobic selects the step: 0 reads and programs the chip and saves, 1 starts waiting for
+        /// The step: 0 reads and programs the chip and saves, 1 starts waiting for
         /// a sticker or key chain, 2 ends the sticker wait; any other value does nothing. Returns 1
         /// on success, otherwise a status or error code.
         /// </summary>
-        public long ProgramSticker(bool shouldOverwrite, bool isKey, int corobic)
+        public long ProgramSticker(bool shouldOverwrite, bool isKey, int step)
         {
-            if (corobic == 0)
+            if (step == 0)
             {
                 isKeyChain = isKey;
                 long result = 0;
@@ -186,7 +184,7 @@ namespace GarteNor.ViewModel
                         previousResult = 0;
                 }
             }
-            else if (corobic == 1)
+            else if (step == 1)
             {
                 isKeyChain = isKey;
                 if (!isKeyChain)
@@ -195,7 +193,7 @@ namespace GarteNor.ViewModel
                     PCLocationVipNFCReader.NFCReader.WaitKeyChain();
                 return 0L;
             }
-            else if (corobic == 2)
+            else if (step == 2)
             {
                 PCLocationVipNFCReader.NFCReader.EndSticker();
                 return 0L;
@@ -225,7 +223,7 @@ namespace GarteNor.ViewModel
                 {
                     string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
                     log.Trace(string.Format("Returned null response in {0} method", methodName));
-                    return -6L;
+                    return (long)Enums.NFCOperationStatus.SaveError;
                 }
 
                 // On failure the candidate is dropped and the service error code is returned; a
@@ -263,14 +261,13 @@ namespace GarteNor.ViewModel
         {
             try
             {
-                SaveTenantFieldsResponse res = null;
-                res = WSClient.SaveTenantFields(this.tenant);
+                SaveTenantFieldsResponse res = WSClient.SaveTenantFields(this.tenant);
 
                 if (res == null || res.SaveTenantFieldsResult == null)
                 {
                     string methodName = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
                     log.Trace(string.Format("Returned null response in {0} method", methodName));
-                    return -6L;
+                    return (long)Enums.NFCOperationStatus.SaveError;
                 }
 
                 if (!res.SaveTenantFieldsResult.SuccessBool)
@@ -326,14 +323,14 @@ namespace GarteNor.ViewModel
             {
                 switch (result)
                 {
-                    case -4L:
-                        return -4L;
-                    case -3L:
-                        return -3L;
-                    case 2L:
-                        return 2L;
-                    case -10L:
-                        return -10L;
+                    case (long)Enums.NFCOperationStatus.InvalidStickerNumber:
+                        return (long)Enums.NFCOperationStatus.InvalidStickerNumber;
+                    case (long)Enums.NFCOperationStatus.StickerNumberNotFound:
+                        return (long)Enums.NFCOperationStatus.StickerNumberNotFound;
+                    case (long)Enums.NFCOperationStatus.NoReadersFound:
+                        return (long)Enums.NFCOperationStatus.NoReadersFound;
+                    case (long)Enums.NFCOperationStatus.OtherError:
+                        return (long)Enums.NFCOperationStatus.OtherError;
                     // Any other value is taken as a new sticker number and written to the chip at
                     // once.
                     default:
@@ -357,11 +354,11 @@ namespace GarteNor.ViewModel
             switch (result)
             {
                 case Enums.NFCOperationStatus.OtherError:
-                    return -10L;
+                    return (long)Enums.NFCOperationStatus.OtherError;
                 case Enums.NFCOperationStatus.CouldNotGenerateStickerInfo:
-                    return -5L;
+                    return (long)Enums.NFCOperationStatus.CouldNotGenerateStickerInfo;
                 case Enums.NFCOperationStatus.NoReadersFound:
-                    return 2L;
+                    return (long)Enums.NFCOperationStatus.NoReadersFound;
                 default:
                     break;
             }

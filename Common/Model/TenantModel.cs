@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using static Common.Enums.Enums;
 
 namespace Common.Model
 {
@@ -211,11 +212,11 @@ namespace Common.Model
             {
                 if (Sticker != null)
                 {
-                    return 3;
+                    return (int)TenantStatus.FullRegistration;
                 }
                 else
                 {
-                    return 1;
+                    return (int)TenantStatus.Unregistered;
                 }
             }
         }

@@ -266,7 +266,7 @@ namespace GarteNor.View
             // Location elements are named "a" plus the id with spaces removed, so the tag starts
             // with a letter and holds no spaces. Every lookup in this class builds the name the
             // same way and must keep doing so.
-            XmlNode element1 = xDoc.CreateElement("a" + _locationId.Replace(" ", ""));
+            XmlNode locationElement = xDoc.CreateElement("a" + _locationId.Replace(" ", ""));
             XmlNodeList nodes = xDoc.DocumentElement.GetElementsByTagName("a" + _locationId.Replace(" ", ""));
             // Document is the static instance loaded by GetConfiguration, so this edits it in
             // place. It must already hold an element for this location, or nodes[0] is null. The
@@ -276,91 +276,91 @@ namespace GarteNor.View
             if (this.cbUnitNumber.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.UnitNumber.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
 
             }
             if (this.cbName.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Name.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbVTicket.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.VTicket.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbLocation.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Location.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
-            element1.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
+            locationElement.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
             // Adds the name attribute by cutting the closing "/>" off the child just appended and
             // re-parsing the whole inner XML. LocationName must therefore be the last child at
             // this point. EncodeName escapes spaces, quotes and other characters not allowed in an
             // XML name, which keeps the spliced markup well formed. LoadConfiguration reverses it
             // with DecodeName.
-            element1.InnerXml = element1.InnerXml.Substring(0, element1.InnerXml.Length - 2) +
+            locationElement.InnerXml = locationElement.InnerXml.Substring(0, locationElement.InnerXml.Length - 2) +
                                 "name = \"" + XmlConvert.EncodeName(this.tbLocation.Text) + "\" />";
 
             if (this.cbSpot.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Spot.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbMoveOut.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.ValidTo.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbCustom.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Custom.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbLogo.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Logo.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbVIP.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.VIP.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbKeyChain.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.KeyChain.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbDymo.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Dymo.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (this.cbEnvelop.Checked)
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.Envelop.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
             }
             if (!string.IsNullOrEmpty(strPath))
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.LogoPath.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
                 // Same splice as for LocationName. It must follow the AppendChild directly so that
                 // LogoPath is the last child.
-                element1.InnerXml = element1.InnerXml.Substring(0, element1.InnerXml.Length - 2) +
+                locationElement.InnerXml = locationElement.InnerXml.Substring(0, locationElement.InnerXml.Length - 2) +
                                      "name = \"" + XmlConvert.EncodeName(strPath) + "\" />";
             }
             if (!string.IsNullOrEmpty(originalFilePath))
             {
                 XmlNode node = xDoc.CreateElement(PrinterField.OriginalFilePath.ToString());
-                element1.AppendChild(node);
+                locationElement.AppendChild(node);
                 // Same splice again, relying on OriginalFilePath having just been appended.
-                element1.InnerXml = element1.InnerXml.Substring(0, element1.InnerXml.Length - 2) +
+                locationElement.InnerXml = locationElement.InnerXml.Substring(0, locationElement.InnerXml.Length - 2) +
                                      "name = \"" + XmlConvert.EncodeName(originalFilePath) + "\" />";
             }
-            xDoc.DocumentElement.AppendChild(element1);
+            xDoc.DocumentElement.AppendChild(locationElement);
             using (StreamWriter sw = File.CreateText(filePath))
             {
                 sw.Write(xDoc.OuterXml);
@@ -371,12 +371,12 @@ namespace GarteNor.View
         /// <summary>
         /// Checks whether the given field is configured for the given location
         /// </summary>
-        public static bool ExistInConfiguration(string field, XmlDocument xDoc, string Locat)
+        public static bool ExistInConfiguration(string field, XmlDocument xDoc, string locationId)
         {
 
-            // Throws NullReferenceException when the document has no element for Locat. A document
-            // returned by GetConfiguration for the same id always has one.
-            if (xDoc.DocumentElement["a" + Locat.Replace(" ", "")].GetElementsByTagName(field).Count > 0)
+            // Throws NullReferenceException when the document has no element for locationId. A
+            // document returned by GetConfiguration for the same id always has one.
+            if (xDoc.DocumentElement["a" + locationId.Replace(" ", "")].GetElementsByTagName(field).Count > 0)
                 return true;
             else
                 return false;
@@ -405,16 +405,16 @@ namespace GarteNor.View
             {
                 xDoc = new XmlDocument();
                 var rootElement = xDoc.CreateElement(FieldElement);
-                XmlNode defaultElement1 = CreateInnerPrinterConfigElements(isDedicatedSpotEnabled, xDoc);
-                rootElement.AppendChild(defaultElement1);
+                XmlNode defaultElement = CreateInnerPrinterConfigElements(isDedicatedSpotEnabled, xDoc);
+                rootElement.AppendChild(defaultElement);
                 xDoc.AppendChild(rootElement);
             }
             // Adds defaults for a location seen for the first time. For a document built just
             // above, the element already exists, so none is duplicated.
             if (xDoc.DocumentElement.GetElementsByTagName("a" + _locationId.Replace(" ", "")).Count <= 0)
             {
-                XmlNode defaultElement1 = CreateInnerPrinterConfigElements(isDedicatedSpotEnabled, xDoc);
-                xDoc.DocumentElement.AppendChild(defaultElement1);
+                XmlNode defaultElement = CreateInnerPrinterConfigElements(isDedicatedSpotEnabled, xDoc);
+                xDoc.DocumentElement.AppendChild(defaultElement);
             }
             Document = xDoc;
             return xDoc;
@@ -427,33 +427,33 @@ namespace GarteNor.View
         /// </summary>
         private static XmlNode CreateInnerPrinterConfigElements(bool isDedicatedSpotEnabled, XmlDocument xDoc)
         {
-            XmlNode defaultElement1 = xDoc.CreateElement("a" + _locationId.Replace(" ", ""));
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.Name.ToString()));
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.VTicket.ToString()));
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.Location.ToString()));
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
+            XmlNode defaultElement = xDoc.CreateElement("a" + _locationId.Replace(" ", ""));
+            defaultElement.AppendChild(xDoc.CreateElement(PrinterField.Name.ToString()));
+            defaultElement.AppendChild(xDoc.CreateElement(PrinterField.VTicket.ToString()));
+            defaultElement.AppendChild(xDoc.CreateElement(PrinterField.Location.ToString()));
+            defaultElement.AppendChild(xDoc.CreateElement(PrinterField.LocationName.ToString()));
             // _locationInfo is null when GetConfiguration runs before any form has been created,
             // and belongs to another location after a form for that one; both give an empty
             // location text.
             if (_locationInfo == null || _locationInfo.Id.ToString() != _locationId)
             {
-                defaultElement1.InnerXml = defaultElement1.InnerXml.Substring(0, defaultElement1.InnerXml.Length - 2) +
+                defaultElement.InnerXml = defaultElement.InnerXml.Substring(0, defaultElement.InnerXml.Length - 2) +
                                 "name = \"" + string.Empty + "\" />";
             }
             else
             {
-                defaultElement1.InnerXml = defaultElement1.InnerXml.Substring(0, defaultElement1.InnerXml.Length - 2) +
+                defaultElement.InnerXml = defaultElement.InnerXml.Substring(0, defaultElement.InnerXml.Length - 2) +
                                 "name = \"" + XmlConvert.EncodeName(_locationInfo.Name) + "\" />";
 
             }
 
-            defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.VIP.ToString()));
+            defaultElement.AppendChild(xDoc.CreateElement(PrinterField.VIP.ToString()));
 
             if (isDedicatedSpotEnabled)
             {
-                defaultElement1.AppendChild(xDoc.CreateElement(PrinterField.Spot.ToString()));
+                defaultElement.AppendChild(xDoc.CreateElement(PrinterField.Spot.ToString()));
             }
-            return defaultElement1;
+            return defaultElement;
         }
 
         private void gbFields_Enter(object sender, EventArgs e)

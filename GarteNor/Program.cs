@@ -29,8 +29,7 @@ namespace GarteNor
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)  
 
         {// log this exception 
-            var exc = e.Exception;
-            log.Error(exc, "Thread Exception");
+            log.Error(e.Exception, "Thread Exception");
 
             // or Handle it and show user firendly message  
 
@@ -40,8 +39,7 @@ namespace GarteNor
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             // log this exception 
-            var exc = (Exception)e.ExceptionObject;
-            log.Error(exc, "Unhandled Exception");
+            log.Error((Exception)e.ExceptionObject, "Unhandled Exception");
 
             // or Handle it and show user firendly message  
 

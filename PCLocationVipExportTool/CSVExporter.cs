@@ -32,7 +32,7 @@ namespace PCLocationVipExportTool
                     // Column order comes from the runtime type of the first element. Every row then
                     // reads the same property names from its own element, so all elements must expose
                     // those properties.
-                    PropertyInfo[] arProps = (Activator.CreateInstance(t1.GetType())).GetType().GetProperties();
+                    PropertyInfo[] arProps = t1.GetType().GetProperties();
                     foreach (PropertyInfo prop in arProps)
                     {
                         // Every header name, including the last, is followed by a comma. Data rows

@@ -47,8 +47,7 @@ namespace PCLocationVipWSClient
                 // Login stores the version and credentials here. Every later generator reads them
                 // back, so a login must come first.
                 _version = version;
-                // The plain password is stored in the Hash slot. Later requests send it back as
-                // employeePasswd.
+                // Later requests send the password back as employeePasswd.
                 userData = new UserData(userName, password);
 
                 return $"{{\"nfcProgramerVersion\":\"{Escape(version)}\", \"passwd\":\"{key}\", \"employeeLogin\":\"{Escape(userName)}\", \"employeePasswd\":\"{Escape(password)}\"}}";
@@ -80,16 +79,16 @@ namespace PCLocationVipWSClient
             }
         }
 
-        public static string GenerateGetTenantsToPrintRequest(int printStatus, long locationGUID, string timeStamp)
+        public static string GenerateGetTenantsToPrintRequest(int printStatus, long locationId, string timeStamp)
         {
             try
             {
-                // printStatus and locationGUID are numbers, so they go in unquoted. Only the
+                // printStatus and locationId are numbers, so they go in unquoted. Only the
                 // string fields pass through Escape.
                 return $"{{\"nfcProgramerVersion\":\"{Escape(_version)}\", \"passwd\":\"{key}\", \"employeeLogin\":\"{Escape(userData.UserName)}\", " +
-                                $"\"employeePasswd\":\"{Escape(userData.Hash)}\", " +
+                                $"\"employeePasswd\":\"{Escape(userData.Password)}\", " +
                                 $"\"dictNFCProgrammerStatus\":{printStatus}, " +
-                                $"\"locationId\":{locationGUID}, " +
+                                $"\"locationId\":{locationId}, " +
                                 $"\"timestamp\":\"{Escape(timeStamp)}\"}}";
             }
             catch (Exception exp)
@@ -107,7 +106,7 @@ namespace PCLocationVipWSClient
                 // locationId is sent quoted here, while the other generators send it as a bare
                 // number.
                 string printResultRequest = $"{{\"nfcProgramerVersion\":\"{Escape(_version)}\", \"passwd\":\"{key}\", \"employeeLogin\":\"{Escape(userData.UserName)}\", " +
-                                $"\"employeePasswd\":\"{Escape(userData.Hash)}\", \"locationId\":\"{Escape(request.locationId)}\", \"actionList\": [";
+                                $"\"employeePasswd\":\"{Escape(userData.Password)}\", \"locationId\":\"{Escape(request.locationId)}\", \"actionList\": [";
 
                 // Each entry is written as an object followed by a comma. The trailing comma is
                 // removed below.
@@ -142,7 +141,7 @@ namespace PCLocationVipWSClient
                 // Optional filters are added only when they are non-empty. The server never
                 // receives empty strings for them.
                 return $"{{\"nfcProgramerVersion\":\"{Escape(_version)}\", \"passwd\":\"{key}\", \"employeeLogin\":\"{Escape(userData.UserName)}\", " +
-                                $"\"employeePasswd\":\"{Escape(userData.Hash)}\", \"locationId\":{request.LocationId}, \"tenantType\":{request.TenantType}" +
+                                $"\"employeePasswd\":\"{Escape(userData.Password)}\", \"locationId\":{request.LocationId}, \"tenantType\":{request.TenantType}" +
                                 $"{(string.IsNullOrEmpty(request.Phone)? string.Empty: ", \"phone\":\"" + Escape(request.Phone) + "\"")}" +
                                 $"{(string.IsNullOrEmpty(request.Sticker)? string.Empty: ", \"sticker\":\"" + Escape(request.Sticker) + "\"")}" +
                                 $"{(string.IsNullOrEmpty(request.VipName)? string.Empty: ", \"vipName\":\"" + Escape(request.VipName) + "\"")}" +
@@ -192,7 +191,7 @@ namespace PCLocationVipWSClient
                 // CandidateSticker is inserted without quotes, so it must be written as a valid
                 // JSON value.
                 return $"{{\"nfcProgramerVersion\":\"{Escape(_version)}\", \"passwd\":\"{key}\", \"employeeLogin\":\"{Escape(userData.UserName)}\", " +
-                                $"\"employeePasswd\":\"{Escape(userData.Hash)}\", \"tenantId\":{request.Id}, \"tenantType\":{request.TenantType}, " +
+                                $"\"employeePasswd\":\"{Escape(userData.Password)}\", \"tenantId\":{request.Id}, \"tenantType\":{request.TenantType}, " +
                                 $"\"sticker\":{request.CandidateSticker}, \"parkingRate\":{Convert.ToInt32(request.ParkingRateDec * perUnitParkingRate)}, \"validTo\":{validTo}" +
                                 $"{pricingId}" +
                                 $", \"vTicketNumber\":\"{Escape(request.VTicket)}\"" +
@@ -237,7 +236,7 @@ namespace PCLocationVipWSClient
                 // VipList must hold at least one entry. An empty or null list throws here, and the
                 // method returns an empty string.
                 return $"{{\"nfcProgramerVersion\":\"{Escape(_version)}\", \"passwd\":\"{key}\", \"employeeLogin\":\"{Escape(userData.UserName)}\", " +
-                                $"\"employeePasswd\":\"{Escape(userData.Hash)}\", \"tenantId\":{request.Id}, \"tenantType\":{request.TenantType}, " +
+                                $"\"employeePasswd\":\"{Escape(userData.Password)}\", \"tenantId\":{request.Id}, \"tenantType\":{request.TenantType}, " +
                                 $"\"parkingRate\":{Convert.ToInt32(request.ParkingRateDec * perUnitParkingRate)}, \"validTo\":{validTo}" +
                                 $"{pricingId}, \"customField\":\"{Escape(request.CustomField)}\", \"dedicatedSpot\":\"{Escape(request.DedicatedSpot)}\"" +
                                 $", \"lastName\":\"{Escape(request.VipList[0].LastName)}\", \"firstName\":\"{Escape(request.VipList[0].FirstName)}\"" +
@@ -262,7 +261,7 @@ namespace PCLocationVipWSClient
             {
                 // tenantId goes out as a quoted string, not a number.
                 return "{\"nfcProgramerVersion\":\"" + Escape(_version) + "\", \"passwd\":\"" + key + "\", \"employeeLogin\":\"" + Escape(userData.UserName) + "\", " +
-                    "\"employeePasswd\":\"" + Escape(userData.Hash) + "\", \"tenantId\":\"" + tenantId + "\"}";
+                    "\"employeePasswd\":\"" + Escape(userData.Password) + "\", \"tenantId\":\"" + tenantId + "\"}";
             }
             catch (Exception exp)
             {
@@ -283,7 +282,7 @@ namespace PCLocationVipWSClient
                     {
                         passwd = key,
                         employeeLogin = userData.UserName,
-                        employeePasswd = userData.Hash,
+                        employeePasswd = userData.Password,
                         locationId = locationId,
                         vipList = vipList,
                     },
@@ -300,23 +299,22 @@ namespace PCLocationVipWSClient
     }
 
     /// <summary>
-    /// Holds the login name and the secret. Despite its name, Hash holds whatever was passed as the
-    /// password.
+    /// Holds the login name and the password.
     /// </summary>
     public class UserData
     {
         string userName;
-        string hash;
+        string password;
 
         public UserData()
         {
 
         }
 
-        public UserData(string _userName, string _hash)
+        public UserData(string _userName, string _password)
         {
             this.userName = _userName;
-            this.hash = _hash;
+            this.password = _password;
         }
 
         public string UserName
@@ -325,10 +323,10 @@ namespace PCLocationVipWSClient
             set { this.userName = value; }
         }
 
-        public string Hash
+        public string Password
         {
-            get { return hash; }
-            set { this.hash = value; }
+            get { return password; }
+            set { this.password = value; }
         }
     }
 }

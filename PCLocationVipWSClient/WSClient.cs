@@ -31,9 +31,9 @@ namespace PCLocationVipWSClient
             return SendRequest<AdminLoginResponse>("AdminLogin", JSONRequestGenerator.GenerateAdminLoginRequest(username, password, guid, version));
         }
 
-        public static GetTenantsToPrintResponse GetTenantsToPrint(int printSTATUS, long locationGUID, string timeStamp)
+        public static GetTenantsToPrintResponse GetTenantsToPrint(int printStatus, long locationId, string timeStamp)
         {
-            return SendRequest<GetTenantsToPrintResponse>("GetTenantsToPrint", JSONRequestGenerator.GenerateGetTenantsToPrintRequest(printSTATUS, locationGUID, timeStamp));
+            return SendRequest<GetTenantsToPrintResponse>("GetTenantsToPrint", JSONRequestGenerator.GenerateGetTenantsToPrintRequest(printStatus, locationId, timeStamp));
         }
 
         public static CallPrintResponse CallPrintResult(PrinterStatusRequest request)
@@ -86,7 +86,6 @@ namespace PCLocationVipWSClient
                 log.Trace($"{serviceUrl}{methodName}\n{requestObject.ToString()}");
 
                 client.Headers["Content-type"] = "application/json";
-                MemoryStream stream1 = new MemoryStream();
 
                 Byte[] response;
                 Task<Byte[]> task = Task.Run(() => client.UploadData($"{serviceUrl}{methodName}", "POST", System.Text.Encoding.UTF8.GetBytes(requestData)));
@@ -102,9 +101,9 @@ namespace PCLocationVipWSClient
                     throw new Exception("Timed out");
                 
                 
-                stream1 = new MemoryStream(response);
+                MemoryStream stream = new MemoryStream(response);
                 DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(T));
-                T output = (T)ser.ReadObject(stream1);
+                T output = (T)ser.ReadObject(stream);
                 log.Trace(Newtonsoft.Json.JsonConvert.SerializeObject(output));
                 return output;
 

@@ -60,7 +60,7 @@ namespace PCLocationVipExportTool.Export
             // 7 labels get 2 blanks, and a full last row gets none.
             if (result.Count % RowNum != 0)
             {
-                for(int i = 0; i < RowNum - result.Count % 3; i++)
+                for(int i = 0; i < RowNum - result.Count % RowNum; i++)
                 {
                     tbl.AddCell("");
                 }

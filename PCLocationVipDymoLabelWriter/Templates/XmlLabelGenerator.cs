@@ -259,8 +259,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Sticker number
-			int accountIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.StickerString);
-			if (accountIdIndex >= 0)
+			int stickerStringIndex = fieldList.FindIndex(o => o.Field == PrinterField.StickerString);
+			if (stickerStringIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObject,
@@ -269,7 +269,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					fieldList[accountIdIndex].Value
+					fieldList[stickerStringIndex].Value
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -278,8 +278,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Unit number
-			int userCodeIndex = fieldList.FindIndex(o => o.Field == PrinterField.UnitNumber);
-			if (userCodeIndex >= 0)
+			int unitNumberIndex = fieldList.FindIndex(o => o.Field == PrinterField.UnitNumber);
+			if (unitNumberIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObject,
@@ -288,7 +288,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					fieldList[userCodeIndex].Value
+					fieldList[unitNumberIndex].Value
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -297,8 +297,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Make
-			int firstNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.Make);
-			if (firstNameIndex >= 0)
+			int makeIndex = fieldList.FindIndex(o => o.Field == PrinterField.Make);
+			if (makeIndex >= 0)
 			{
 				// Make and model share one row, each half the width less 10, with a 20-unit
 				// gap between them.
@@ -311,7 +311,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH / 2 - 10,      //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[firstNameIndex].Value //Make値
+					fieldList[makeIndex].Value //Make値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -319,8 +319,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Model
-			int lastNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.Model);
-			if (lastNameIndex >= 0)
+			int modelIndex = fieldList.FindIndex(o => o.Field == PrinterField.Model);
+			if (modelIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelRightXmlObject, 
@@ -331,14 +331,14 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH / 2 - 10,      //Label.XWidth
 					HEIGHT,              //Height
-					fieldList[lastNameIndex].Value //Model値
+					fieldList[modelIndex].Value //Model値
 					);
 
 				NAME_ELEMENT_NUMBER++;
 				elementCount++;
 				TOP = TOP + HEIGHT;
 			}
-			else if (firstNameIndex >= 0)
+			else if (makeIndex >= 0)
 			{
 				TOP = TOP + HEIGHT;
 			}
@@ -357,15 +357,15 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Custom field
-			int furiganaIndex = fieldList.FindIndex(o => o.Field == PrinterField.Custom);
-			if (furiganaIndex >= 0)
+			int customIndex = fieldList.FindIndex(o => o.Field == PrinterField.Custom);
+			if (customIndex >= 0)
 			{
 				//文字数が14を超えて長い場合は要素を分解してスペースで並び替える
 				int eachElementWidth = HEIGHT + 60;
-				if (fieldList[furiganaIndex].Value.Length > 14)
+				if (fieldList[customIndex].Value.Length > 14)
 				{
 					char[] delimiterChars = { ' ' };
-					string[] strArray = fieldList[furiganaIndex].Value.Split(delimiterChars);
+					string[] strArray = fieldList[customIndex].Value.Split(delimiterChars);
 
 					for (int i = 0; i < strArray.Length; i++)
 					{
@@ -488,7 +488,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				}
 				else
 				{
-					string aboutData = fieldList[furiganaIndex].Value;
+					string aboutData = fieldList[customIndex].Value;
 
 					sb.AppendFormat(
 						XmlTemplate.LabelXmlObject,
@@ -508,8 +508,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Plate
-			int employeeIdIndex = fieldList.FindIndex(o => o.Field == PrinterField.Plate);
-			if (employeeIdIndex >= 0)
+			int plateIndex = fieldList.FindIndex(o => o.Field == PrinterField.Plate);
+			if (plateIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObject, 
@@ -519,7 +519,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH,               //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[employeeIdIndex].Value //Plate値
+					fieldList[plateIndex].Value //Plate値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -528,8 +528,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Color
-			int departmentIndex = fieldList.FindIndex(o => o.Field == PrinterField.Color);
-			if (departmentIndex >= 0)
+			int colorIndex = fieldList.FindIndex(o => o.Field == PrinterField.Color);
+			if (colorIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObject,
@@ -539,7 +539,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH,               //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[departmentIndex].Value //Color値
+					fieldList[colorIndex].Value //Color値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -548,8 +548,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//vTicket
-			int jobTitleIndex = fieldList.FindIndex(o => o.Field == PrinterField.VTicket);
-			if (jobTitleIndex >= 0)
+			int vTicketIndex = fieldList.FindIndex(o => o.Field == PrinterField.VTicket);
+			if (vTicketIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObject,
@@ -559,7 +559,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH,               //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[jobTitleIndex].Value //vTicket値
+					fieldList[vTicketIndex].Value //vTicket値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -604,8 +604,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Suite number
-			int noteIndex = fieldList.FindIndex(o => o.Field == PrinterField.SuiteNumber);
-			if (noteIndex >= 0)
+			int suiteNumberIndex = fieldList.FindIndex(o => o.Field == PrinterField.SuiteNumber);
+			if (suiteNumberIndex >= 0)
 			{
 				// The suite number is pinned near the bottom: 3060 − (180 + 440) = 2440, whatever the
 				// fields above used.
@@ -618,7 +618,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					noteHeight,
 					WIDTH,
 					HEIGHT + 320,
-					fieldList[noteIndex].Value
+					fieldList[suiteNumberIndex].Value
 					);
 
 				NAME_ELEMENT_NUMBER++;

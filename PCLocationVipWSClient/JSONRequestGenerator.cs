@@ -54,8 +54,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -73,8 +73,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -93,8 +93,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -128,8 +128,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -151,8 +151,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -201,8 +201,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -249,8 +249,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -265,8 +265,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }
@@ -291,8 +291,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return string.Empty;
             }
         }

@@ -110,8 +110,8 @@ namespace PCLocationVipWSClient
             }
             catch (Exception exp)
             {
-                string fun = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
-                log.Error(exp, fun);
+                string currentMethod = string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name);
+                log.Error(exp, currentMethod);
                 return default(T);
             }
             finally

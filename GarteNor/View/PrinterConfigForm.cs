@@ -159,11 +159,11 @@ namespace GarteNor.View
             }
             if (el.GetElementsByTagName(PrinterField.LocationName.ToString()).Count > 0)
             {
-                var nod = el.GetElementsByTagName(PrinterField.LocationName.ToString())[0].OuterXml;
+                var locationNameXml = el.GetElementsByTagName(PrinterField.LocationName.ToString())[0].OuterXml;
                 // Skips the 20 characters of `<LocationName name="` and then drops the trailing `"
                 // />`. This works only because XmlDocument writes the attribute back as name="…"
                 // without spaces, whatever spacing SaveConfiguration spliced in.
-                string strTemp = nod.Substring(20);
+                string strTemp = locationNameXml.Substring(20);
                 this.tbLocation.Text = XmlConvert.DecodeName(strTemp.Substring(0, strTemp.Length - 4));
             }
             if (el.GetElementsByTagName(PrinterField.Spot.ToString()).Count > 0)

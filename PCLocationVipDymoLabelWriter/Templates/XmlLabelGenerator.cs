@@ -42,11 +42,11 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			int TOP = BASE_HEIGHT;
 
 			//上ラベル (Location)
-			int top1Index = fieldList.FindIndex(o => o.Field == PrinterField.Location);
+			int locationIndex = fieldList.FindIndex(o => o.Field == PrinterField.Location);
 			// A logo takes the header slot and the location is not shown at the top, but still
 			// appears lower down on the right.
-			int uploadIndex = fieldList.FindIndex(o => o.Field == PrinterField.Logo);
-			if (uploadIndex >= 0)
+			int logoIndex = fieldList.FindIndex(o => o.Field == PrinterField.Logo);
+			if (logoIndex >= 0)
 			{
                 // The bundled template logo is written to a fixed temp file name each time,
                 // overwriting any previous copy, as the fallback image source.
@@ -62,7 +62,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
                     TOP,
                     WIDTH,
                     HEIGHT + 300, //大きめに設定しておかないと文字切れする
-                    GetImage(isPreview, fieldList[uploadIndex].Value, fileName)
+                    GetImage(isPreview, fieldList[logoIndex].Value, fileName)
                     );
 
                 NAME_ELEMENT_NUMBER++;
@@ -71,7 +71,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
                 // advances below.
                 TOP = TOP + HEIGHT + 430;
             }
-            else if (top1Index >= 0)
+            else if (locationIndex >= 0)
             {
                 sb.AppendFormat(
                     XmlTemplate.HeaderLabelXmlObject,
@@ -80,7 +80,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
                     TOP,
                     WIDTH,
                     HEIGHT + 300, //大きめに設定しておかないと文字切れする
-                    fieldList[top1Index].Value
+                    fieldList[locationIndex].Value
                 );
                 NAME_ELEMENT_NUMBER++;
                 elementCount++;
@@ -89,16 +89,16 @@ namespace PCLocationVipDymoLabelWriter.Templates
                 TOP = TOP + HEIGHT + 300;
             }
             //上ラベル2 (Full name)
-            int top2Index = fieldList.FindIndex(o => o.Field == PrinterField.FullName);
+            int fullNameIndex = fieldList.FindIndex(o => o.Field == PrinterField.FullName);
 			// Values of 14 characters or fewer take one normal row; longer ones are split on
 			// single spaces into smaller rows.
-			if (top2Index >= 0)
+			if (fullNameIndex >= 0)
 			{
 				//文字数が14を超えて長い場合は要素を分解してスペースで並び替える
-				if (fieldList[top2Index].Value.Length > 14)
+				if (fieldList[fullNameIndex].Value.Length > 14)
 				{
 					char[] delimiterChars = { ' ' };
-					string[] strArray = fieldList[top2Index].Value.Split(delimiterChars);
+					string[] strArray = fieldList[fullNameIndex].Value.Split(delimiterChars);
 
 					for (int i = 0; i < strArray.Length; i++)
 					{
@@ -119,7 +119,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 							TOP,
 							WIDTH,
 							HEIGHT,
-							fieldList[top2Index].Value
+							fieldList[fullNameIndex].Value
 							);
 
 						NAME_ELEMENT_NUMBER++;
@@ -233,7 +233,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 						TOP,
 						WIDTH,
 						HEIGHT,
-						fieldList[top2Index].Value
+						fieldList[fullNameIndex].Value
 						);
 
 					NAME_ELEMENT_NUMBER++;
@@ -568,7 +568,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			}
 
 			//Location (right)
-			if (top1Index >= 0)
+			if (locationIndex >= 0)
 			{
 				// The location is placed on the right half at the bottom of the ID block,
 				// while X starts at the midpoint plus 10.
@@ -580,7 +580,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,                 //Label_YAxis
 					WIDTH / 2 - 10,      //Label.XWidth
 					HEIGHT,              //Label.Height
-					fieldList[top1Index].Value //Location値
+					fieldList[locationIndex].Value //Location値
 					);
 
 				NAME_ELEMENT_NUMBER++;
@@ -648,7 +648,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			#region field
 
 			//HeightとWidthは実際の5倍の値にしておく(4000dpiなので)
-			const int BASE_WIDTH = 200;
+			const int BASE_HEIGHT = 200;
 			const int HEIGHT = 200;
 			const int WIDTH = 3000;
 
@@ -656,7 +656,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			int WIDTH_MARGIN = 150;
 
 			//項目の開始位置を指定していく。
-			int TOP = BASE_WIDTH;
+			int TOP = BASE_HEIGHT;
 			//LEFTは動的に変わる可能性があるので、MARGIN_WIDTHで固定ではなく、変数化しておく
 
 			#region Header
@@ -682,10 +682,10 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			#endregion
 
 			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.StickerString);
-			int twoElementIndex2 = fieldList.FindIndex(o => o.Field == PrinterField.Model);
+			int modelIndex = fieldList.FindIndex(o => o.Field == PrinterField.Model);
 			// Sticker number and model share one row as "sticker / model"; either alone takes the row by
 			// itself.
-			if (twoElementIndex >= 0 && twoElementIndex2 >= 0)
+			if (twoElementIndex >= 0 && modelIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObjectKeyChain,
@@ -696,12 +696,12 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					fieldList[twoElementIndex].Value + " / " + fieldList[twoElementIndex2].Value
+					fieldList[twoElementIndex].Value + " / " + fieldList[modelIndex].Value
 				);
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;
 			}
-			else if (twoElementIndex >= 0 && twoElementIndex2 < 0)
+			else if (twoElementIndex >= 0 && modelIndex < 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObjectKeyChain,
@@ -717,7 +717,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;
 			}
-			else if (twoElementIndex < 0 && twoElementIndex2 >= 0)
+			else if (twoElementIndex < 0 && modelIndex >= 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObjectKeyChain,
@@ -728,7 +728,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					fieldList[twoElementIndex2].Value
+					fieldList[modelIndex].Value
 				);
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;
@@ -737,12 +737,12 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			//22か所まで出力できる
 			//しかし、ミリ表記では足りない可能性があるので、6cmで出力している
 			twoElementIndex = fieldList.FindIndex(o => o.Field == PrinterField.FullName);
-			int twoElementIndex3 = fieldList.FindIndex(o => o.Field == PrinterField.Name);
-			int twoElementIndex4 = fieldList.FindIndex(o => o.Field == PrinterField.Spot);
+			int nameIndex = fieldList.FindIndex(o => o.Field == PrinterField.Name);
+			int spotIndex = fieldList.FindIndex(o => o.Field == PrinterField.Spot);
 			// The name's initial follows the full name only when a non-empty name is in the list.
-			if (twoElementIndex >= 0 && twoElementIndex4 >= 0)
+			if (twoElementIndex >= 0 && spotIndex >= 0)
 			{
-				string initial = twoElementIndex3 >= 0 && fieldList[twoElementIndex3].Value.Length > 0 ? ", " + fieldList[twoElementIndex3].Value.Substring(0, 1) : "";
+				string initial = nameIndex >= 0 && fieldList[nameIndex].Value.Length > 0 ? ", " + fieldList[nameIndex].Value.Substring(0, 1) : "";
 				//6cmで足りるはずなので、要素が15より長いかモニタリングしておく
 				if (fieldList[twoElementIndex].Value.Length > 22)
 					sb.AppendFormat(
@@ -754,7 +754,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT - 50,
-					fieldList[twoElementIndex].Value.Substring(0, 22) + initial + " (" + fieldList[twoElementIndex4].Value + ")"
+					fieldList[twoElementIndex].Value.Substring(0, 22) + initial + " (" + fieldList[spotIndex].Value + ")"
 				);
 
 				else if (fieldList[twoElementIndex].Value.Length > 15)
@@ -767,7 +767,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT - 50,
-					fieldList[twoElementIndex].Value + initial + " (" + fieldList[twoElementIndex4].Value + ")"
+					fieldList[twoElementIndex].Value + initial + " (" + fieldList[spotIndex].Value + ")"
 				);
 
 				else
@@ -780,12 +780,12 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					fieldList[twoElementIndex].Value + initial + " (" + fieldList[twoElementIndex4].Value + ")"
+					fieldList[twoElementIndex].Value + initial + " (" + fieldList[spotIndex].Value + ")"
 				);
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;
 			}
-			else if (twoElementIndex >= 0 && twoElementIndex4 < 0)
+			else if (twoElementIndex >= 0 && spotIndex < 0)
 			{
 				sb.AppendFormat(
 					XmlTemplate.LabelXmlObjectKeyChain,
@@ -801,7 +801,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;
 			}
-			else if (twoElementIndex < 0 && twoElementIndex4 >= 0)
+			else if (twoElementIndex < 0 && spotIndex >= 0)
 			{
 				// Without a full name only the spot is printed, in parentheses with
 				// a leading space.
@@ -814,7 +814,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 					TOP,
 					WIDTH,
 					HEIGHT,
-					" (" + fieldList[twoElementIndex4].Value + ")"
+					" (" + fieldList[spotIndex].Value + ")"
 				);
 				NAME_ELEMENT_NUMBER++;
 				TOP = TOP + HEIGHT;
@@ -853,9 +853,8 @@ namespace PCLocationVipDymoLabelWriter.Templates
 		{
 			// A user logo path that does not exist falls back to the template file; the bytes are
 			// sent as Base64 inside the XML.
-			byte[] previewImage = null;
 			//アップロードしていなかったらTEMPLATEから読み込む
-			previewImage = File.Exists(userLogoPath) ? File.ReadAllBytes(userLogoPath) : File.ReadAllBytes(templateLogoPath);
+			byte[] previewImage = File.Exists(userLogoPath) ? File.ReadAllBytes(userLogoPath) : File.ReadAllBytes(templateLogoPath);
 			//ImageからBase64への変換だと印刷時にpngファイルが保存されるときに同じファイル名だと
 			//PNG形式ではないというのでエラーになる
 			return Convert.ToBase64String(previewImage);

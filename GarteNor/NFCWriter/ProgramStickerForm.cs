@@ -166,11 +166,11 @@ namespace GarteNor.NFCWriter
         {
             switch (result)
             {
-                case 2L: return "No NFC reader found.";
-                case -4L: return "Invalid sticker number.";
-                case -5L: return "Could not generate the sticker information.";
-                case -6L: return "The server did not answer.";
-                case -10L: return "The chip could not be written.";
+                case (long)Enums.NFCOperationStatus.NoReadersFound: return "No NFC reader found.";
+                case (long)Enums.NFCOperationStatus.InvalidStickerNumber: return "Invalid sticker number.";
+                case (long)Enums.NFCOperationStatus.CouldNotGenerateStickerInfo: return "Could not generate the sticker information.";
+                case (long)Enums.NFCOperationStatus.SaveError: return "The server did not answer.";
+                case (long)Enums.NFCOperationStatus.OtherError: return "The chip could not be written.";
                 case -1L: return "Unexpected error.";
                 default: return string.Format("The server refused the sticker (error code {0}).", result);
             }

@@ -21,7 +21,7 @@ namespace GarteNor.View
         public LoginViewModel _lvm = new LoginViewModel();
         public bool IsSuperAdmin;
         public string _location;
-        public string _locationGUI;
+        public string _locationGUID;
 
         public TextBox txtUsername;
         public TextBox txtPassword;
@@ -136,7 +136,7 @@ namespace GarteNor.View
                 lError.Text = Resources.INVALID_CREDENTIALS;
                 return false;
             }
-            _locationGUI = txtGUID.Text;
+            _locationGUID = txtGUID.Text;
             Remember();
             return true;
         }
@@ -154,8 +154,8 @@ namespace GarteNor.View
                     _location = Decode(br.ReadString());
                     if (br.BaseStream.Position < br.BaseStream.Length)
                     {
-                        _locationGUI = Decode(br.ReadString());
-                        txtGUID.Text = _locationGUI;
+                        _locationGUID = Decode(br.ReadString());
+                        txtGUID.Text = _locationGUID;
                     }
                 }
                 cbRemember.Checked = true;

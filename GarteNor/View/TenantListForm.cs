@@ -795,7 +795,7 @@ namespace GarteNor.View
             {
                 IsRememberMe = true;
                 IsRememberMeLocation = lf._location;
-                IsRememberMeLocationGUID = lf._locationGUI;
+                IsRememberMeLocationGUID = lf._locationGUID;
             }
 
             if (lf.DialogResult == DialogResult.OK)

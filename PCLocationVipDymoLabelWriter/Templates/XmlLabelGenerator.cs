@@ -609,13 +609,13 @@ namespace PCLocationVipDymoLabelWriter.Templates
 			{
 				// The suite number is pinned near the bottom: 3060 − (180 + 440) = 2440, whatever the
 				// fields above used.
-				int noteHeight = MAX_WIDTH - (HEIGHT + 440);
+				int suiteNumberTop = MAX_WIDTH - (HEIGHT + 440);
 				sb.AppendFormat(
 					XmlTemplate.HeaderLabelXmlObject,
 					NAME_ELEMENT_NUMBER,
 
 					MARGIN_WIDTH,
-					noteHeight,
+					suiteNumberTop,
 					WIDTH,
 					HEIGHT + 320,
 					fieldList[suiteNumberIndex].Value
@@ -625,7 +625,7 @@ namespace PCLocationVipDymoLabelWriter.Templates
 				elementCount++;
 				// TOP is not read again after the suite number, so this advance has no effect on the
 				// output.
-				TOP = TOP + noteHeight;
+				TOP = TOP + suiteNumberTop;
 			}
 
 			#endregion

@@ -26,13 +26,13 @@ namespace PCLocationVipExportTool
                 // The chosen name gets .csv only when it does not end in it already.
                 using (StreamWriter file = new StreamWriter(saveFileDialog.FileName.EndsWith(".csv", StringComparison.OrdinalIgnoreCase) ? saveFileDialog.FileName : $"{saveFileDialog.FileName}.csv"))
                 {
-                    T t1 = list[0];
+                    T firstItem = list[0];
 
                     string stLine = Environment.NewLine;
                     // Column order comes from the runtime type of the first element. Every row then
                     // reads the same property names from its own element, so all elements must expose
                     // those properties.
-                    PropertyInfo[] arProps = t1.GetType().GetProperties();
+                    PropertyInfo[] arProps = firstItem.GetType().GetProperties();
                     foreach (PropertyInfo prop in arProps)
                     {
                         // Every header name, including the last, is followed by a comma. Data rows

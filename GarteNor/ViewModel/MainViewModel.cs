@@ -28,9 +28,9 @@ namespace GarteNor.ViewModel
             }
 
             bsDealers.Clear();
-            foreach (DealerModel dealer1 in this.dealers)
+            foreach (DealerModel dealerModel in this.dealers)
             {
-                bsDealers.Add(dealer1);
+                bsDealers.Add(dealerModel);
             }
         }
     }

@@ -134,9 +134,9 @@ namespace GarteNor.ViewModel
             return tenantCounts;
         }
 
-        public void ReloadLocations(BindingSource bs, BindingSource bs2, List<LocationInfoPCLocationVip> locations, List<DictionaryInfoPCLocationVip> dictionaries, string IsRememberMeLocation)
+        public void ReloadLocations(BindingSource bsLocations, BindingSource bsDictionaries, List<LocationInfoPCLocationVip> locations, List<DictionaryInfoPCLocationVip> dictionaries, string IsRememberMeLocation)
         {
-            bs.Clear();
+            bsLocations.Clear();
 
             if (locations == null)
             {
@@ -147,7 +147,7 @@ namespace GarteNor.ViewModel
 
             foreach (LocationInfoPCLocationVip location in locations)
             {
-                bs.Add(location);
+                bsLocations.Add(location);
             }
 
             if (dictionaries == null)
@@ -159,13 +159,13 @@ namespace GarteNor.ViewModel
 
             foreach (DictionaryInfoPCLocationVip dictionary in dictionaries)
             {
-                bs2.Add(dictionary);
+                bsDictionaries.Add(dictionary);
             }
 
             // The placeholder is added after the real locations, so its index equals
             // locations.Count and GetSelectedLocation falls back to the first location for it.
             LocationInfoPCLocationVip defaultLocation = new LocationInfoPCLocationVip { Name = " — Select — " };
-            bs.Add(defaultLocation);
+            bsLocations.Add(defaultLocation);
 
             // Without a remembered location the last real location's name is used, or an empty
             // string when there are none.

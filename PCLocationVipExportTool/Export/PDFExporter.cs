@@ -37,18 +37,18 @@ namespace PCLocationVipExportTool.Export
 
             foreach (TenantModel tenant in result)
             {
-                Chunk p1 = new Chunk(tenant.Plate, new Font(Font.HELVETICA, 14, Font.BOLD));
+                Chunk plateChunk = new Chunk(tenant.Plate, new Font(Font.HELVETICA, 14, Font.BOLD));
                 // Missing make, color or name prints as "--" so every label keeps the same line
                 // layout.
-                Chunk p2 = new Chunk(string.Format("\n\n{0} \\ {1}\n{2} ({3})\n", 
+                Chunk detailsChunk = new Chunk(string.Format("\n\n{0} \\ {1}\n{2} ({3})\n", 
                     string.IsNullOrEmpty(tenant.Make) ? "--" : tenant.Make,
                     string.IsNullOrEmpty(tenant.Color) ? "--" : tenant.Color,
                     string.IsNullOrEmpty(tenant.Name) ? "--" : tenant.Name,
                     tenant.StickerString), new Font(Font.HELVETICA, 10));
-                Chunk p3 = new Chunk(tenant.SuiteNumber, new Font(Font.HELVETICA, 10));
-                Phrase myPhrase = new Phrase();
-                myPhrase.Add(p1); myPhrase.Add(p2); myPhrase.Add(p3);
-                PdfPCell cell = new PdfPCell(myPhrase);
+                Chunk suiteChunk = new Chunk(tenant.SuiteNumber, new Font(Font.HELVETICA, 10));
+                Phrase phrase = new Phrase();
+                phrase.Add(plateChunk); phrase.Add(detailsChunk); phrase.Add(suiteChunk);
+                PdfPCell cell = new PdfPCell(phrase);
                 cell.Border = Rectangle.NO_BORDER;
                 cell.FixedHeight = rowHeight;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;

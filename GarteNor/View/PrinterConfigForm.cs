@@ -92,7 +92,7 @@ namespace GarteNor.View
         {
             // Requires GetConfiguration to have run for the same id, which guarantees the location
             // element exists; otherwise el is null.
-            XmlElement el = (XmlElement)xDoc[FieldElement]["a" + _locationId.Replace(" ", "")];
+            XmlElement el = xDoc[FieldElement]["a" + _locationId.Replace(" ", "")];
             if (el.GetElementsByTagName(PrinterField.UnitNumber.ToString()).Count > 0)
             {
                 this.cbUnitNumber.Checked = true;

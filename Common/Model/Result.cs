@@ -174,7 +174,7 @@ namespace Common.Model
         /// </summary>
         public string StickerString
         {
-            get { return Utils.TextFormatUtil.FormatStrickerNumber(sticker); }
+            get { return Utils.TextFormatUtil.FormatStickerNumber(sticker); }
         }
 
         public int? ParkingRate

@@ -5,7 +5,7 @@ namespace Common.Utils
         /// <summary>
         /// Null means no sticker has been programmed yet.
         /// </summary>
-        public static string FormatStrickerNumber(long? sticker)
+        public static string FormatStickerNumber(long? sticker)
         {
             if (sticker == null)
             {

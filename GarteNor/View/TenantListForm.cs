@@ -964,7 +964,7 @@ namespace GarteNor.View
             try
             {
 
-                GetSelectetIndex();
+                GetSelectedIndex();
                 if (_SelectedIndex > -1 && _SelectedIndex < tlvm.Locations.Count)
                 {
                     int printStatus = _isPrinterConnect ? 2 : 1;
@@ -997,7 +997,7 @@ namespace GarteNor.View
                         if (minimizedStatus != Enums.MinimizedStatus.Offline)
                             SetServerIconImage(false);
                         if (minimizedStatus == Enums.MinimizedStatus.Online || minimizedStatus == Enums.MinimizedStatus.WithoutPrinter || minimizedStatus == Enums.MinimizedStatus.WithoutServer)
-                            NotifyPrinterAndSerwerLost();
+                            NotifyPrinterAndServerLost();
                         minimizedStatus = Enums.MinimizedStatus.Offline;
                     }
 
@@ -1081,7 +1081,7 @@ namespace GarteNor.View
             checkConnectedServer.Change(interval, Timeout.Infinite);
         }
 
-        private void GetSelectetIndex()
+        private void GetSelectedIndex()
         {
             this.Invoke((MethodInvoker)delegate
             {
@@ -1111,7 +1111,7 @@ namespace GarteNor.View
             });
         }
         
-        private void NotifyPrinterAndSerwerLost()
+        private void NotifyPrinterAndServerLost()
         {
             this.Invoke((MethodInvoker)delegate
             {
@@ -1149,7 +1149,7 @@ namespace GarteNor.View
             });
         }
 
-        private void UpdateReasponse(int printStatus)
+        private void UpdateResponse(int printStatus)
         {
             this.Invoke((MethodInvoker)delegate
             {

@@ -164,7 +164,7 @@ namespace GarteNor.ViewModel
                     else if (shouldOverwrite && result < -10L && result == previous)
                     {
                         this.tenant.CandidateSticker = result * -1;
-                        result = WriteStiker();
+                        result = WriteSticker();
                         return result == 1L ? SaveTenant() : result;
                     }
 
@@ -335,7 +335,7 @@ namespace GarteNor.ViewModel
                     // once.
                     default:
                         this.tenant.CandidateSticker = result;
-                        return WriteStiker();
+                        return WriteSticker();
                 }
             }
         }
@@ -344,7 +344,7 @@ namespace GarteNor.ViewModel
         /// Writing sticker number to chip.
         /// </summary>
         /// <returns>Long value that represents the status of the write.</returns>
-        private long WriteStiker()
+        private long WriteSticker()
         {
 
             Enums.NFCOperationStatus result = PCLocationVipNFCReader.NFCWriter.WriteStiker(this.tenant, isKeyChain);
